@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class Enemy1movememt : MonoBehaviour {
+
+	public float speed;
+	public GameObject Charecter;
+	public  GameObject pointA;
+	public  GameObject pointB;
+	public bool reverseMove;
+	
+	private float startTime;
+	private float journeyLength;
+	// Use this for initialization
+	void Start () {
+		startTime = Time.time;
+		journeyLength = Vector3.Distance(pointA.transform.position, pointB.transform.position);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		float distCovered = (Time.time - startTime) * speed;
+		
+		float fracJourney = distCovered / journeyLength;
+		
+		if(reverseMove == true)transform.position = Vector3.Lerp(pointB.transform.position,pointA.transform.position, fracJourney);
+		else transform.position = Vector3.Lerp(pointA.transform.position,pointB.transform.position, fracJourney);
+		
+		if (Vector3.Distance(transform.position, pointB.transform.position) == 0 || Vector3.Distance(transform.position, pointA.transform.position) == 0 )
+		{
+			
+			if(reverseMove == true){Charecter.transform.rotation = Quaternion.Euler(0,-90,0);reverseMove = false;}
+			else {Charecter.transform.rotation = Quaternion.Euler(0,90,0);reverseMove = true;}
+			startTime = Time.time;
+			
+		}
+		
+	}
+	
+	
+}
