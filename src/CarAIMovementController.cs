@@ -1,5 +1,4 @@
 using UnityEngine;
-using PaperPlaneTools;
 
 /// <summary>
 /// Moves the car along its path only while CamLookAt is near, and stops it for good after a hit.
@@ -41,13 +40,13 @@ public class CarAIMovementController : MonoBehaviour
 		{
 			// Within 10 units during play the car halts and moves again once past 10; exactly 10
 			// changes nothing.
-			if(dis < 10.0f && !_isPause && GameplayManager.Instance.mGameContoller == GameplayManager.GameStates.PlayState)
+			if(dis < 10.0f && !_isPause && GameplayManager.Instance.mGameState == eGAME_STATE.PlayState)
 			{
 				_isPause = true;
 				PauseMovement();	
 				
 			}
-			if(dis > 10.0f && _isPause && GameplayManager.Instance.mGameContoller == GameplayManager.GameStates.PlayState)
+			if(dis > 10.0f && _isPause && GameplayManager.Instance.mGameState == eGAME_STATE.PlayState)
 			{
 				_isPause = false;
 				resumeMovement();	

@@ -129,7 +129,7 @@ public class CharacterController : MonoBehaviour {
 		// When not in play state, on foot and not on the Mobile controller, clear the movement
 		// flags once and fall back to idle. The mb_Idle check keeps this from running again every
 		// frame.
-		if (GameplayManager.Instance.mGameState != eGAME_STATE.PlayState && !mb_CarDriving && GameplayManager.Instance.mGameContoller != eGAME_CONTROLLER.Mobile) {
+		if (GameplayManager.Instance.mGameState != eGAME_STATE.PlayState && !mb_CarDriving && GameplayManager.Instance.mGameContoller != eGAME_CONTROLLER.Character) {
 			if(mb_Idle == false)
 			{
 				mb_LeftMovement = false;
@@ -143,7 +143,7 @@ public class CharacterController : MonoBehaviour {
 		
 		// With any controller other than Mobile the goat takes no input; only the run particles
 		// are switched off.
-		if (GameplayManager.Instance.mGameContoller != eGAME_CONTROLLER.Mobile) {
+		if (GameplayManager.Instance.mGameContoller != eGAME_CONTROLLER.Character) {
 			if(Particle1.activeInHierarchy)
 			{
 				Particle1.SetActive(false);

@@ -272,7 +272,7 @@ public class GameplayManager : MonoBehaviour {
 		}
 	}
 	
-	[SerializeField] SmooothFollowCamera CameraObjScript;
+	[SerializeField] SmooothCamera CameraObjScript;
 	GameObject cameraLookAt;
 	
 	void ChangeCamera(){

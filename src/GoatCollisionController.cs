@@ -480,7 +480,7 @@ public class GoatCollisionController : MonoBehaviour
 	/// </summary>
 	void	OnTriggerEnter(Collider _col)
 	{
-		if(GameplayManager.Instance.mGameContoller != eGAME_CONTROLLER.Goat)
+		if(GameplayManager.Instance.mGameContoller != eGAME_CONTROLLER.Character)
 			return;
 		// The fail trigger and water end the round the same way. They are separate ifs, so the
 		// attack check below still runs.

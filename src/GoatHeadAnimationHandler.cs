@@ -62,7 +62,7 @@ public class GoatHeadAnimationHandler : MonoBehaviour
 
 
         // The hit sound plays only on the home page.
-        if (GoatMenuHandler.Instance.mCurrentPage == eMenuPages._HOME)
+        if (GoatMenuHandler.Instance.mCurrentPage == eCURRENTPAGE.Menu)
         {
             SoundHandler.Instance.PlayHitSteel();
         }

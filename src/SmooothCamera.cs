@@ -75,7 +75,7 @@ public class SmooothCamera : MonoBehaviour
 
 
         //Side view
-        if (GameplayManager.Instance.mGameContoller == eGAME_CONTROLLER_TYPE.StearingRotation)
+        if (GameplayManager.Instance.mGameContoller == eGAME_CONTROLLER.Character)
         {
             if (!isSideView)
             {

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using UnityEngine.UI;
-using UnityEngine.SocialPlatforms;
 
 public class TimeManager : MonoBehaviour {
 

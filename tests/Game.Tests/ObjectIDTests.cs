@@ -1,0 +1,21 @@
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+using UnityEngine;
+using Xunit;
+
+public class ObjectIDTests
+{
+	[Fact]
+	public void MassOfABrokenPropIsAThirdInCarMode()
+	{
+		Engine.Reset();
+		GameplayManager manager = new GameObject("GameplayManager").AddComponent<GameplayManager>();
+		manager.enabled = false;
+		ObjectID cart = new GameObject("Cart").AddComponent<ObjectID>();
+		cart.mObjectType = eOBJECT_TYPE.CART;
+
+		Assert.Equal(5f, cart.getMassBasedOnObjectType());
+		manager.mGameContoller = eGAME_CONTROLLER.Car;
+		Assert.Equal(5f / 3f, cart.getMassBasedOnObjectType(), 4);
+	}
+}
