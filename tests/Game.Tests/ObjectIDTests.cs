@@ -1,7 +1,7 @@
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 using UnityEngine;
 using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class ObjectIDTests
 {
