@@ -2,10 +2,12 @@
 // runs frames at 60 a second and hands the scripts the typed input, one command a line.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 
 public static class Host
@@ -21,16 +23,22 @@ public static class Host
 		Engine.Frame();
 	}
 
+	static Dictionary<FieldInfo, object> s_FirstValues;
+
 	/// <summary>The game's static fields back to their first values, as in a new process.</summary>
 	static void ResetStatics()
 	{
-		foreach (Type t in typeof(GameplayManager).Assembly.GetTypes())
+		if (s_FirstValues == null)
 		{
-			if (t.ContainsGenericParameters) continue;
-			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-			t.TypeInitializer?.Invoke(null, null);
+			s_FirstValues = new Dictionary<FieldInfo, object>();
+			foreach (Type t in typeof(GameplayManager).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters))
+			{
+				RuntimeHelpers.RunClassConstructor(t.TypeHandle);
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+					if (!f.IsLiteral && !f.IsInitOnly) s_FirstValues[f] = f.GetValue(null);
+			}
 		}
+		foreach (var first in s_FirstValues) first.Key.SetValue(null, first.Value);
 	}
 
 	public static void Run(TextReader input)

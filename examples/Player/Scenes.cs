@@ -74,6 +74,7 @@ public static class Scenes
 		}
 		GameObject head = Obj("GoatHead");
 		head.AddComponent<Animator>();
+		head.AddComponent<Renderer>();
 		Add<GoatHeadAnimationHandler>(head);
 		Gui = true;
 
@@ -143,6 +144,7 @@ public static class Scenes
 		Add<LoadingHandler>(Obj("LoadingHandler"), "LoadingPage", page);
 		GameObject head = Obj("GoatHead");
 		head.AddComponent<Animator>();
+		head.AddComponent<Renderer>();
 		Add<GoatHeadAnimationHandlerLoading>(head);
 		Add<LoadingRotate>(Obj("LoadingWheel"));
 	}
@@ -259,8 +261,9 @@ public static class Scenes
 		GameObject cookie = Obj("CookieLight");
 		cookie.AddComponent<Light>();
 		Add<CycleCookiesTimer>(cookie);
-		Add<TriggerParticlesTimer>(Obj("ParticlesTimer"));
-		Add<TriggerParticlesTouch>(Obj("ParticlesTouch"));
+		foreach (string p in new[] { "ParticlesTimer", "ParticlesTouch" }) Obj(p).AddComponent<ParticleSystem>();
+		Add<TriggerParticlesTimer>(GameObject.Find("ParticlesTimer"), "delay", 1f, "interval", 3f);
+		Add<TriggerParticlesTouch>(GameObject.Find("ParticlesTouch"));
 		GameObject soundTouch = Obj("SoundTouch");
 		soundTouch.AddComponent<AudioSource>();
 		Add<TriggerSoundTouch>(soundTouch);
