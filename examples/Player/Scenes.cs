@@ -176,6 +176,7 @@ public static class Scenes
 		Obj("MoveFrowardPos", goat, at: new Vector3(0, 2, -3));
 		Obj("MoveBackPos", goat, at: new Vector3(0, 2, 3));
 		Obj("Goat_Shadow", goat);
+		Obj("Body", goat).AddComponent<Collider>();
 
 		Camera cam = Camera.main;
 		Add<SmooothCamera>(cam.gameObject, "target", lookAt.transform, "distance", 3f, "height", 1.5f);
@@ -246,6 +247,7 @@ public static class Scenes
 		car.AddComponent<CarController>();
 		Add<CarUserControl>(car);
 		Add<CarCollisionHandler>(car);
+		Obj("JeepCollider", car).AddComponent<Collider>();
 		Add<TyreRotate>(Obj("Tyre", car));
 		Add<BikeTyrerotate>(Obj("BikeTyre", car));
 
@@ -253,7 +255,11 @@ public static class Scenes
 		GameObject bonfire = Obj("Bonfire", at: new Vector3(12, 0, 12));
 		GameObject blast = Obj("Blast", bonfire, active: false);
 		Obj("Piece", blast).AddComponent<Rigidbody>();
-		Add<BlastEffect>(bonfire, "blastEffect", blast);
+		Add<BlastEffect>(bonfire, "blastEffect", blast, "isBoneFire", true);
+		GameObject grass = Obj("Grass", at: new Vector3(14, 0, 12));
+		GameObject leaves = Obj("Leaves", grass, active: false);
+		Obj("Leaf", leaves).AddComponent<Rigidbody>().useGravity = false;
+		Add<BlastEffect>(grass, "blastEffect", leaves);
 		Add<GlowEffectController>(Obj("Glow", at: new Vector3(-12, 0, 12)));
 		GameObject candle = Obj("Candle");
 		candle.AddComponent<Light>();
