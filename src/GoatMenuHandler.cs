@@ -260,9 +260,10 @@ public class GoatMenuHandler : MonoBehaviour
 	
 	void InputHandler(Vector3 pos)
 	{
-		// Taps are dropped while a goat-change animation runs or a pop-up is open.
+		// Taps are dropped while a goat-change animation runs or a pop-up is open, except in the
+		// first five seconds, when a tap on the menu area may still skip the intro.
 		// SetSelectedGoatId raises the animation flag, so input stays blocked until it is cleared.
-		if(GlobalVariables.g_bIsAnimationAvaliable || Instance.isPopUpEnable)
+		if((GlobalVariables.g_bIsAnimationAvaliable && !IsStartAniamtion) || Instance.isPopUpEnable)
 			return ;
 		
 		//Collision for MenuPage

@@ -32,12 +32,14 @@ public class PopUpHandler : MonoBehaviour {
 		switch(popUpIndex)
 		{
 		case 1:
+			RateUsPopUp.SetActive(true);
 			break;
 		case 2:
 			if(PlayerPrefs.GetInt(GlobalVariables.g_sEnabledGoat) == 5)
 			{
 				return;
 			}
+			SharePopUp.SetActive(true);
 			break;
 		}
 

@@ -93,7 +93,7 @@ public class RateUsHandler : MonoBehaviour {
 		iTween.MoveTo(RateMe_yes,iTween.Hash("position",new Vector3(0.4f,-1.5f,102)
 		                                           ,"time",0.35f,"delay",0.1f,"easetype",iTween.EaseType.easeOutBack));
 		iTween.MoveTo(RateMe_No,iTween.Hash("position",new Vector3(0.66f,-1.5f,102)
-		                                          ,"time",0.35f,"delay",0.1f,"easetype",iTween.EaseType.easeOutBack));
+		                                          ,"time",0.35f,"delay",0.1f,"easetype",iTween.EaseType.easeOutBack,"oncomplete","OnExitAnimationComplete","oncompletetarget",gameObject));
 
 	}
 

@@ -85,7 +85,7 @@ public class SharePopUpHandler : MonoBehaviour
 		iTween.MoveTo(ShareBtn,iTween.Hash("position",new Vector3(0.3f,-1.5f,102)
 		                                       ,"time",0.35f,"delay",0.1f,"easetype",iTween.EaseType.easeOutBack));
 		iTween.MoveTo(FBBtn,iTween.Hash("position",new Vector3(0.51f,-1.5f,102)
-		                                   ,"time",0.35f,"delay",0.1f,"easetype",iTween.EaseType.easeOutBack));
+		                                   ,"time",0.35f,"delay",0.1f,"easetype",iTween.EaseType.easeOutBack,"oncomplete","OnExitAnimationComplete","oncompletetarget",gameObject));
 		
 	}
 

@@ -51,6 +51,7 @@ public static class Host
 			if (line == "quit") break;
 			Execute(line);
 		}
+		foreach (GameObject go in Engine.Objects.ToArray()) go.SendMessage("OnApplicationQuit");
 	}
 
 	static float Number(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
