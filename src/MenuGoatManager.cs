@@ -75,7 +75,6 @@ public class MenuGoatManager : MonoBehaviour {
 			return;
 		}
 
-		mf_CompletedAniamtionCount = 0;
 		// The walk sound stops whenever an idle clip is picked.
 		SoundHandler.Instance.PlayGoatWalkSound(false);
 

@@ -20,7 +20,6 @@ public static class Host
 		UnityEngine.Random.InitState(1);
 		Scenes.Register();
 		Engine.StartScene(game == "bull" ? "Boot" : "Splash");
-		Engine.Frame();
 	}
 
 	static Dictionary<FieldInfo, object> s_FirstValues;

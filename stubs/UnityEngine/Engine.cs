@@ -309,7 +309,7 @@ namespace UnityEngine
 			{
 				if (c is Transform || c.m_Destroyed) continue;
 				var n = (Component)Activator.CreateInstance(c.GetType(), true);
-				n.m_GameObject = copy; n.name = copy.name;
+				n.m_GameObject = copy;
 				copy.m_Components.Add(n);
 				map[c] = n;
 			}

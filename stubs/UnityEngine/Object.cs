@@ -14,7 +14,7 @@ namespace UnityEngine
 		static int s_NextId = 1;
 		readonly int m_Id = s_NextId++;
 		internal bool m_Destroyed;
-		public string name { get; set; } = "";
+		public virtual string name { get; set; } = "";
 
 		public int GetInstanceID() { return m_Id; }
 		public override int GetHashCode() { return m_Id; }
@@ -123,7 +123,6 @@ namespace UnityEngine
 		{
 			var c = (Component)Activator.CreateInstance(type, true);
 			c.m_GameObject = this;
-			c.name = name;
 			m_Components.Add(c);
 			Engine.Added(c);
 			return c;
@@ -160,6 +159,11 @@ namespace UnityEngine
 		internal GameObject m_GameObject;
 		public GameObject gameObject { get { return m_GameObject; } }
 		public Transform transform { get { return m_GameObject.transform; } }
+		public override string name
+		{
+			get { return m_GameObject != null ? m_GameObject.name : base.name; }
+			set { if (m_GameObject != null) m_GameObject.name = value; else base.name = value; }
+		}
 		public string tag { get { return m_GameObject.tag; } set { m_GameObject.tag = value; } }
 		public bool CompareTag(string t) { return m_GameObject.tag == t; }
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }

@@ -107,4 +107,212 @@ public class GoatMenuTests
 		Assert.Equal("Village_Theme", GlobalVariables.g_sSceneToBeLoaded);
 		Assert.Equal(1, GlobalVariables.g_iCurrentGoatSelected);
 	}
+
+	static void ToGoatPage(params string[] prefs)
+	{
+		Run("goat", prefs);
+		Then(LaterToThemePage);
+		Then("click mg_VillageThemeBtn", "wait 2", "click mg_TimeTrailBtn", "wait 3");
+	}
+
+	[Fact]
+	public void PointsUnlockGoatsAndALockedGoatShowsItsPriceAndLoadsNothing()
+	{
+		ToGoatPage("pref IsPlayerPrefs 1", "pref EnabledGoat 1", "pref TotalPointsScored 25000");
+		Assert.Equal(3, PlayerPrefs.GetInt(GlobalVariables.g_sEnabledGoat));
+		Then("click mg_NextButton", "wait 4", "click mg_NextButton", "wait 4", "click mg_NextButton", "wait 4");
+		Assert.Equal(4, GoatMenuHandler.Instance.mi_SelectedGoatID);
+		Assert.True(Active("mg_StoreBuyButton"));
+		Assert.Equal("$30000", Find("mg_Text").GetComponent<GUIText>().text);
+		Then("tap 640 400", "wait 1");
+		Assert.Equal("GoatSelectionScene", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void NextAndPrevStayBetweenTheFirstAndLastGoatAndWaitForTheCamera()
+	{
+		ToGoatPage("pref IsPlayerPrefs 1", "pref EnabledGoat 5");
+		Then("click mg_NextButton", "wait 1", "click mg_NextButton");
+		Assert.Equal(2, GoatMenuHandler.Instance.mi_SelectedGoatID);
+		Assert.True(Active("mg_PrevButton"));
+		Then("wait 3");
+		Assert.Equal(Find("CameraFocusOnGoat2").GetComponent<iTweenPath>().nodes.Last(), Camera.main.transform.position);
+		for (int i = 0; i < 3; i++) Then("click mg_NextButton", "wait 4");
+		Assert.Equal(5, GoatMenuHandler.Instance.mi_SelectedGoatID);
+		Assert.False(Active("mg_NextButton"));
+		Assert.False(Active("mg_StoreBuyButton"));
+		Then("click mg_PrevButton", "wait 4");
+		Assert.Equal(4, GoatMenuHandler.Instance.mi_SelectedGoatID);
+		Assert.True(Active("mg_NextButton"));
+		Then("tap 640 400", "wait 0.1");
+		Assert.Equal("LoadingScene", Application.loadedLevelName);
+		Assert.Equal(4, GlobalVariables.g_iCurrentGoatSelected);
+	}
+
+	[Theory]
+	[InlineData("CITY", "TIMETRAIL", "City_Theme")]
+	[InlineData("VILLAGE", "FREE_ROAM", "Village_ThemeFreeMode")]
+	public void TheChosenThemeAndModeNameTheLevel(string theme, string mode, string level)
+	{
+		ToGoatPage();
+		GlobalVariables.mGameTheme = (eGAME_THEME)System.Enum.Parse(typeof(eGAME_THEME), theme);
+		GlobalVariables.mGamePlayMode = (eGAMEPLAY_MODE)System.Enum.Parse(typeof(eGAMEPLAY_MODE), mode);
+		Then("tap 640 400", "wait 0.1");
+		Assert.Equal(level, GlobalVariables.g_sSceneToBeLoaded);
+	}
+
+	[Fact]
+	public void BackAndEscapeGoBackOnePageWithTheCamera()
+	{
+		ToGoatPage();
+		Then("click mg_BackButton", "wait 3");
+		Assert.True(Active("ThemeSelectionHandler"));
+		Assert.False(Active("GoatSelectionHandler"));
+		Then("click mg_VillageThemeBtn", "wait 2", "click mg_CloseBtn", "wait 3");
+		Assert.True(Active("ThemeSelectionHandler"));
+		Then("click mg_VillageThemeBtn", "wait 2", "key Escape", "wait 3");
+		Assert.True(Active("ThemeSelectionHandler"));
+		Assert.False(Active("ModeSelectionHandler"));
+		Then("key Escape", "wait 3");
+		Assert.True(Active("MenuButtonsHandler"));
+		Assert.Equal(eCURRENTPAGE.Menu, GoatMenuHandler.Instance.mCurrentPage);
+		Assert.Equal(Find("MenuPos").transform.position.x, Camera.main.transform.position.x, 3);
+	}
+
+	[Fact]
+	public void EscapeOnTheThemePageWaitsWhileAPopUpIsOpen()
+	{
+		Run("goat");
+		Then(LaterToThemePage);
+		Then("open ThemePopUp", "wait 1", "key Escape", "wait 3");
+		Assert.False(Active("ThemePopUp"));
+		Assert.True(Active("ThemeSelectionHandler"));
+		Then("key Escape", "wait 3");
+		Assert.False(Active("ThemeSelectionHandler"));
+	}
+
+	[Fact]
+	public void StoreReturnsToThePageItWasOpenedFrom()
+	{
+		Run("goat", "pref ISGameStart 1", "pref ISGameStart_Camera 1", "wait 13", "click mg_StoreButton", "wait 3");
+		Assert.True(Active("StorePageHandler"));
+		Then("click mg_HomeBtn", "wait 3");
+		Assert.True(Active("MenuButtonsHandler"));
+		Then("wait 1", "click mg_PlayButton", "wait 3", "click ThemeStoreButton", "wait 3");
+		Assert.True(Active("StorePageHandler"));
+		Then("key Escape", "wait 3");
+		Assert.True(Active("ThemeSelectionHandler"));
+		Then("click mg_VillageThemeBtn", "wait 2", "click mg_TimeTrailBtn", "wait 3", "click GoatStoreButton", "wait 3");
+		Assert.True(Active("StorePageHandler"));
+		Then("key Escape", "wait 3");
+		Assert.True(Active("GoatSelectionHandler"));
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void SettingsPageSlidesInAndItsCloseReturnsToTheMenu()
+	{
+		Run("goat", "pref ISGameStart 1", "pref ISGameStart_Camera 1", "wait 13", "call GoatMenuHandler.MoveToSettingsPage", "wait 2");
+		Assert.True(Active("SettingsPageHandler"));
+		Assert.Equal(new Vector3(0.2f, 0.1f, 0f), Find("SettingsPageHandler/mg_BackButton").transform.position);
+		Then("click SettingsPageHandler/mg_BackButton", "wait 3");
+		Assert.False(Active("SettingsPageHandler"));
+		Assert.True(Active("MenuButtonsHandler"));
+	}
+
+	[Fact]
+	public void MuteTogglesTheVolumeItsTextureAndTheSavedSound()
+	{
+		Run("goat", "pref ISSound 1", "pref ISGameStart 1", "pref ISGameStart_Camera 1", "wait 13");
+		Assert.Equal(0f, AudioListener.volume);
+		Then("call GoatMenuHandler.MoveToSettingsPage", "wait 2", "click mg_SoundButton");
+		Assert.Equal(1f, AudioListener.volume);
+		Assert.Equal(0, PlayerPrefs.GetInt("ISSound"));
+		Assert.Equal("Unmute", Find("mg_SoundButton").GetComponent<GUITexture>().texture.name);
+		Then("click mg_SoundButton");
+		Assert.Equal(0f, AudioListener.volume);
+		Assert.Equal(1, PlayerPrefs.GetInt("ISSound"));
+	}
+
+	[Fact]
+	public void AnEvenLoadCountShowsAPopUpThatBlocksTheMenuUntilClosed()
+	{
+		UnityEngine.Random.InitState(1);
+		Run("goat", "pref SceneLoadCount 1", "wait 13");
+		GameObject shown = new[] { "RateUsPopUp", "SharePopUp" }.Select(Find).Single(g => g.activeSelf);
+		Assert.Equal(0, PlayerPrefs.GetInt("SceneLoadCount"));
+		Assert.True(GoatMenuHandler.Instance.isPopUpEnable);
+		Assert.False(Then("wait 8", "click mg_PlayButton").Saw("[sound]"));
+		Then("key Escape", "wait 1");
+		Assert.False(shown.activeSelf);
+		Assert.False(GoatMenuHandler.Instance.isPopUpEnable);
+	}
+
+	[Fact]
+	public void RateUsYesStoresItAndOpensTheStorePage()
+	{
+		Run("goat", "wait 13", "open RateUsPopUp", "wait 3");
+		var lines = Then("click RateMe_yes", "wait 1");
+		Assert.Equal(1, PlayerPrefs.GetInt("RateUsDone"));
+		Assert.True(lines.Saw("[url] https://play.google.com/store/apps/details"));
+		Assert.False(Active("RateUsPopUp"));
+	}
+
+	[Fact]
+	public void SharePopUpIsSkippedOnceAllGoatsAreEnabled()
+	{
+		for (int seed = 0; seed < 8; seed++)
+		{
+			UnityEngine.Random.InitState(seed);
+			Run("goat", "pref SceneLoadCount 1", "pref IsPlayerPrefs 1", "pref EnabledGoat 5", "wait 13");
+			Assert.False(Find("SharePopUp").activeSelf);
+		}
+	}
+
+	[Fact]
+	public void MenuGoatsPlayIdleClipsAndTheSelectedOneWalksItsPath()
+	{
+		Run("goat", "wait 13");
+		Animation selected = Find("MenuGoat1").GetComponent<Animation>();
+		Assert.Contains(selected.playing, new[] { "idleAnimation1", "idleAnimation2", "eatAnimtion", "roarAniamtion" });
+		Then("wait 8");
+		Assert.True(Find("MenuGoat1").GetComponent<iTween>() || selected.playing == "walkAniamtion");
+		Assert.False(Find("MenuGoat2").GetComponent<iTween>());
+	}
+
+	[Fact]
+	public void GoatHeadPlaysItsHitSoundOnlyOnTheMenuPage()
+	{
+		Run("goat", "wait 13", "call GoatHead.EnableAnimator", "wait 1");
+		Assert.Equal(100, Find("GoatHead").GetComponent<Animator>().GetInteger("IdelNo"));
+		Assert.True(Then("call GoatHead.GoatHeadAniamtionChange").Saw("[sound] mHitSteel"));
+		GoatMenuHandler.Instance.mCurrentPage = eCURRENTPAGE.Theme;
+		Assert.False(Then("call GoatHead.GoatHeadAniamtionChange").Saw("[sound] mHitSteel"));
+		Then("call GoatHead.DisableAniamtor", "wait 1");
+		Assert.False(Find("GoatHead").GetComponent<Animator>().enabled);
+	}
+
+	[Fact]
+	public void GoatPopUpSlidesOutOnBuyAndHidesAndTheGoatPageEscapeWaitsForIt()
+	{
+		ToGoatPage();
+		Then("open GoatPopUp", "wait 1");
+		Assert.Equal(new Vector3(0.46f, 0.28f, 15f), Find("GoatPopUp/mg_BuyButton").transform.position);
+		Then("click GoatPopUp/mg_BuyButton", "wait 1");
+		Assert.False(Active("GoatPopUp"));
+		Assert.True(Active("GoatSelectionHandler"));
+		Then("key Escape", "wait 3");
+		Assert.True(Active("ThemeSelectionHandler"));
+	}
+
+	[Fact]
+	public void ShareButtonsAndRateUsNoCloseTheirPopUps()
+	{
+		Run("goat", "wait 13", "open SharePopUp", "wait 1", "click ShareBtn", "wait 1");
+		Assert.False(Active("SharePopUp"));
+		Then("open RateUsPopUp", "wait 3", "click RateMe_No", "wait 1");
+		Assert.False(Active("RateUsPopUp"));
+		Assert.Equal(0, PlayerPrefs.GetInt("RateUsDone"));
+		Assert.False(GoatMenuHandler.Instance.isPopUpEnable);
+	}
 }
