@@ -18,6 +18,11 @@ public class CarCollisionHandler : MonoBehaviour
 
     private void OnCollisionEnter(Collision _col)
     {
+        if (GlobalVariables.mGameTheme == eGAME_THEME.CITY)
+        {
+            CityThemeCollisionHandler(_col);
+            return;
+        }
         if (_col.gameObject.tag == "EnemySheep")
         {
             // Pushes the sheep away from the car's direction of travel. If the car is stopped,

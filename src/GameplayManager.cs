@@ -16,6 +16,8 @@ public class GameplayManager : MonoBehaviour {
 	
 	[SerializeField] GameObject _3DScoringText;
 	[SerializeField] GameObject mg_ParticleForCarEnbling;
+	[SerializeField] GameObject mg_PausePage;
+	[SerializeField] GameObject mg_TimeUpPage;
 	
 	bool m_bIsLoadingPage = true;
 	int m_iTotalAchievements = 10;
@@ -101,6 +103,30 @@ public class GameplayManager : MonoBehaviour {
 		if(mGameState == eGAME_STATE.PlayState && Input.GetKeyDown(KeyCode.Escape)){
 			_sButtonClickTag = "PauseButton";
 		}
+		if(mGameState == eGAME_STATE.GameOverState && !mg_TimeUpPage.activeSelf){
+			mg_TimeUpPage.SetActive(true);
+		}
+		
+		// The pages hand their taps over through _sButtonClickTag; each is acted on once.
+		switch(_sButtonClickTag){
+		case "PauseButton":
+			mGameState = eGAME_STATE.PauseState;
+			mg_PausePage.SetActive(true);
+			break;
+		case "PauseCloseButton":
+			mg_PausePage.GetComponent<PausePageHandler>().AnimateButtonAndDisable();
+			break;
+		case "RetryButton":
+			GoatMenuHandler.isRetryPress = true;
+			GlobalVariables.g_sSceneToBeLoaded = "GoatSelectionScene";
+			Application.LoadLevel("LoadingScene");
+			break;
+		case "GamePlayHome":
+			GlobalVariables.g_sSceneToBeLoaded = "GoatSelectionScene";
+			Application.LoadLevel("LoadingScene");
+			break;
+		}
+		_sButtonClickTag = string.Empty;
 	}
 	
 	public bool IsTutorialComplete(){
@@ -312,6 +338,10 @@ public class GameplayManager : MonoBehaviour {
 			
 			break;
 		}
+	}
+
+	void destroyScoreObj(GameObject scoreObj){
+		Destroy(scoreObj);
 	}
 
 	void InvokeCarEnablingAnimationAfterDelay(){

@@ -49,6 +49,7 @@ public class LevelCompleteHandler : MonoBehaviour {
 
 
 		DefaultSetting();
+		EntryAniamtion();
 	}
 
 	// Use this for initialization
@@ -167,7 +168,7 @@ public class LevelCompleteHandler : MonoBehaviour {
 		f_delay+= 0.2f;
 		iTween.MoveTo(lc_Home,iTween.Hash("position",new Vector3(0.19f,0.08f,5f),"time",0.35f,"delay",f_delay,"easetype",iTween.EaseType.easeOutBack));
 		f_delay+= 0.2f;
-		iTween.MoveTo(lc_MoreGame,iTween.Hash("position",new Vector3(0.645f,0.08f,5f),"time",0.35f,"delay",f_delay,"easetype",iTween.EaseType.easeOutBack));
+		iTween.MoveTo(lc_MoreGame,iTween.Hash("position",new Vector3(0.645f,0.08f,5f),"time",0.35f,"delay",f_delay,"easetype",iTween.EaseType.easeOutBack,"oncomplete","EntryAniamtionComplete","oncompletetarget",gameObject));
 		
 	}
 

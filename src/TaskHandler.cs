@@ -67,6 +67,7 @@ public class TaskHandler : MonoBehaviour
 		{
 			PlayerPrefs.SetInt ("IsRandomTask", 0);
 		}
+		resetTask();
 
     }
 

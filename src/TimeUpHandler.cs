@@ -84,6 +84,7 @@ public class TimeUpHandler : MonoBehaviour {
 		// Missing PlayerPrefs keys read as 0, so both labels show 0 before any score is saved.
 		mg_Score.GetComponent<GUIText>().text = PlayerPrefs.GetInt (GlobalVariables.g_sCurrentScore).ToString();
 		mg_TotalScore.GetComponent<GUIText>().text = PlayerPrefs.GetInt (GlobalVariables.g_sTotalPointsScored).ToString();
+		AniamteButtons();
 	}
 
 	void AniamteButtons()

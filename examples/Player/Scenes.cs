@@ -182,22 +182,27 @@ public static class Scenes
 		Add<SmooothCamera>(cam.gameObject, "target", lookAt.transform, "distance", 3f, "height", 1.5f);
 		Add<CameraHandler>(Obj("CameraHandler"), "target", lookAt.transform);
 
-		GameObject scoreText = Prefab("3DScoringText");
-		scoreText.AddComponent<Renderer>();
-		Add<GameplayManager>(Obj("GameplayManager"), "_3DScoringText", scoreText, "CameraObjScript", cam.GetComponent<SmooothCamera>());
-
-		// The in-game pages: the task briefing and panel are up at the start, the rest hidden.
+		// The in-game pages: the task briefing and panel are up at the start, the rest hidden. The
+		// manager comes first, so it reads a key press before the pages act on it.
+		GameObject manager = Obj("GameplayManager");
 		Gui = true;
 		GuiObj("Jump Button", null, 0.85f, 0.1f);
 		var task = Add<TaskPage>(Obj("TaskPage"), "g_Btn_ok", GuiObj("g_Btn_ok", null, 0.45f, 0.2f));
 		GetObj(task, "g_Btn_ok").AddComponent<Animation>();
-		Add<TaskInGamePage>(Obj("TaskInGamePage"), "g_Btn_Arrow", GuiObj("g_Btn_Arrow", null, 0.0f, 0.6f));
-		Add<PausePageHandler>(Obj("PausePage", active: false));
+		GameObject panel = Obj("TaskInGamePage", at: new Vector3(0.3f, 0.99f, 0));
+		GuiObj("g_Btn_Arrow", panel, 0.3f, 0.89f);
+		Add<TaskInGamePage>(panel, "g_Btn_Arrow", GameObject.Find("g_Btn_Arrow"), "g_Arrow", new[] { new Texture2D { name = "ArrowDown" }, new Texture2D { name = "ArrowUp" } });
+		var pause = Add<PausePageHandler>(Obj("PausePage", active: false));
 		Add<LevelCompleteHandler>(Obj("LevelCompletePage", active: false));
-		Add<TimeUpHandler>(Obj("TimeUpPage", active: false));
+		var timeUp = Add<TimeUpHandler>(Obj("TimeUpPage", active: false));
 		Add<ClickEventHandler>(Obj("ClickEventHandler"));
 		Add<GUISizeHandler>(GuiObj("GUISizeHandler", null, 0.0f, 0.9f));
 		Gui = false;
+
+		GameObject scoreText = Prefab("3DScoringText");
+		scoreText.AddComponent<Renderer>();
+		Add<GameplayManager>(manager, "_3DScoringText", scoreText, "CameraObjScript", cam.GetComponent<SmooothCamera>(),
+			"mg_PausePage", pause.gameObject, "mg_TimeUpPage", timeUp.gameObject);
 
 		// The world: eight streamed chunks, props to smash, animals, people and cars.
 		GameObject world = Obj("World");
@@ -216,17 +221,22 @@ public static class Scenes
 		Prop("CoinBox", "CoinBox", eOBJECT_TYPE.COIN_BOX, new Vector3(0, 0, -8));
 		Prop("Fence", "Fence", eOBJECT_TYPE.FENCE, new Vector3(8, 0, 0));
 		Prop("Barrel", "Barrel", eOBJECT_TYPE.BARREL, new Vector3(-8, 0, 0));
+		Prop("RedFlower", "RedFlower", eOBJECT_TYPE.REDFLOWER, new Vector3(-8, 0, 8));
 		if (city) Prop("MailBox", "MailBox", eOBJECT_TYPE.CITY_MAILBOX, new Vector3(10, 0, 10));
+		Obj("Lake", tag: "Water", at: new Vector3(30, 0, 30)).AddComponent<Collider>().isTrigger = true;
+		Obj("Cliff", tag: "LevelFailTrigger", at: new Vector3(-30, 0, 30)).AddComponent<Collider>().isTrigger = true;
 
 		GameObject sheep = Obj("Sheep", tag: "EnemySheep", at: new Vector3(3, 0, 3));
 		sheep.AddComponent<Animation>();
 		sheep.AddComponent<Rigidbody>();
+		Obj("SheepSpine", sheep).AddComponent<Rigidbody>();
 		Add<AnimalBackAndForthMovement>(sheep, "speed", 1f, "waypoint", new[] { Obj("SheepPoint1", at: new Vector3(3, 0, 6)).transform, Obj("SheepPoint2", at: new Vector3(3, 0, 3)).transform });
 		Add<SheepController>(sheep, "Sheep_Animtion", sheep.GetComponent<Animation>());
 
 		GameObject enemy = Obj("EnemyGoat", tag: "EnemyGoat", at: new Vector3(-3, 0, 3));
 		enemy.AddComponent<Animation>();
 		enemy.AddComponent<Rigidbody>();
+		Obj("EnemyGoatSpine", enemy).AddComponent<Rigidbody>();
 		Add<EnemyGoatCharacter>(enemy, "m_Animtion", enemy.GetComponent<Animation>());
 
 		GameObject person = Obj("Person", tag: "Character", at: new Vector3(2, 0, -3));

@@ -1,0 +1,305 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using static Play;
+
+public class GoatPlayTests
+{
+	/// <summary>From the goat start to a level: theme, mode, goat 1, LoadingScene, the level.</summary>
+	static void ToLevel(string theme = "mg_VillageThemeBtn", string mode = "mg_TimeTrailBtn", params string[] prefs)
+	{
+		Run("goat", prefs.Concat(new[] { "pref IsPlayerPrefs 1", "pref EnabledGoat 1", "pref TotalPointsScored 10000" }).ToArray());
+		Then(LaterToThemePage);
+		Then("click " + theme, "wait 2", "click " + mode, "wait 3", "tap 640 400", "wait 3.5");
+	}
+
+	static GameplayManager Manager { get { return GameplayManager.Instance; } }
+
+	[Fact]
+	public void LoadingPageLoadsTheLevelThenHandsOverAndRemovesItself()
+	{
+		ToLevel();
+		Then("wait 1");
+		Assert.Equal("Village_Theme", Application.loadedLevelName);
+		Assert.False(GameManager.Instance.isLoadingPageEnable);
+		Assert.False(LoadingPage.Instance);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void LevelStartZeroesTheSessionScoreAndPlaysTimeTrialAtOnce()
+	{
+		Run("goat", "pref CurrentScore 70");
+		Then(LaterToThemePage);
+		Then("click mg_VillageThemeBtn", "wait 2", "click mg_TimeTrailBtn", "wait 3", "tap 640 400", "wait 2");
+		Assert.False(Find("Directional Light").GetComponent<Light>().enabled);
+		Assert.Equal(0, PlayerPrefs.GetInt(GlobalVariables.g_sCurrentScore));
+		Assert.Equal(eGAME_STATE.PlayState, Manager.mGameState);
+		Assert.Equal(3f, Camera.main.GetComponent<SmooothCamera>().distance);
+		Assert.Equal(1, PlayerPrefs.GetInt("VillageTheme"));
+		Assert.Equal(0, PlayerPrefs.GetInt("taskIndex"));
+		Assert.Equal(2, TaskHandler.Instance.totalTask);
+	}
+
+	[Fact]
+	public void FreeRoamStartsInTheTaskStateAndOkStartsPlay()
+	{
+		ToLevel("mg_CityThemeBtn", "mg_FreeRoamBtn", "pref FreeModePurchased 1", "pref tutorialIndex 1", "pref IsRandomTask 1");
+		Assert.Equal("City_Theme", Application.loadedLevelName);
+		Assert.Equal(1, PlayerPrefs.GetInt("CityTheme"));
+		Assert.Equal(eGAME_STATE.TaskState, Manager.mGameState);
+		Assert.InRange(TaskHandler.Instance.currentTaskIndex, 4, 8);
+		Then("click g_Btn_ok");
+		Assert.Equal(eGAME_STATE.PlayState, Manager.mGameState);
+		Assert.False(Active("TaskPage"));
+	}
+
+	[Fact]
+	public void DuringTheTutorialOkWorksAtStepZeroAndTheTaskArrowAtStepFour()
+	{
+		ToLevel("mg_VillageThemeBtn", "mg_FreeRoamBtn", "pref FreeModePurchased 1");
+		GameManager.Instance.tCount = 3;
+		Then("click g_Btn_ok");
+		Assert.True(Active("TaskPage"));
+		GameManager.Instance.tCount = 0;
+		Then("key Escape");
+		Assert.Equal(1, GameManager.Instance.tCount);
+		Assert.Equal(eGAME_STATE.PlayState, Manager.mGameState);
+		Then("click g_Btn_Arrow", "wait 1");
+		Assert.Equal(0.99f, Find("TaskInGamePage").transform.position.y, 3);
+		GameManager.Instance.tCount = 4;
+		Then("click g_Btn_Arrow", "wait 1");
+		Assert.Equal(0.77f, Find("TaskInGamePage").transform.position.y, 3);
+		Assert.Equal("ArrowUp", Find("g_Btn_Arrow").GetComponent<GUITexture>().texture.name);
+		Then("click g_Btn_Arrow", "wait 1");
+		Assert.Equal(5, GameManager.Instance.tCount);
+		Assert.Equal("ArrowDown", Find("g_Btn_Arrow").GetComponent<GUITexture>().texture.name);
+	}
+
+	[Fact]
+	public void AxesWalkRunBackAndTurnTheGoatWithTheirClips()
+	{
+		ToLevel();
+		GameObject goat = Find("Goat");
+		Animation anim = goat.GetComponent<Animation>();
+		Then("axis Vertical 0.3", "wait 1");
+		Assert.Equal(1.5f, goat.transform.position.z, 1);
+		Assert.Equal("Walk_Animation", anim.playing);
+		Then("axis Vertical 1", "wait 0.5");
+		Assert.Equal("Run_Animation", anim.playing);
+		Assert.True(Active("Particle1"));
+		Then("axis Vertical -0.5", "wait 0.1");
+		Assert.Equal("WalkBack_Animation", anim.playing);
+		Assert.False(Active("Particle1"));
+		Then("axis Vertical 0", "axis Horizontal 1", "wait 1");
+		Assert.Equal(40f, goat.transform.eulerAngles.y, 0);
+		Then("axis Horizontal 0", "wait 0.1");
+		Assert.DoesNotContain(anim.playing, new[] { "Walk_Animation", "Run_Animation", "WalkBack_Animation" });
+	}
+
+	[Fact]
+	public void JumpNeedsTheTutorialDoneOrStepFiveAndIsRefusedMidJump()
+	{
+		ToLevel();
+		Rigidbody body = Find("Goat").GetComponent<Rigidbody>();
+		Then("button Jump");
+		Assert.Equal(Vector3.zero, body.velocity);
+		GameManager.Instance.tCount = 5;
+		Then("button Jump", "button Jump");
+		Assert.Equal(500f, body.velocity.y);
+		Then("wait 0.6", "button Jump");
+		Assert.Equal(1000f, body.velocity.y);
+	}
+
+	[Fact]
+	public void ChangecamCyclesThreeViewsAndWrappingInTheTutorialSetsStepTwo()
+	{
+		ToLevel();
+		SmooothCamera cam = Camera.main.GetComponent<SmooothCamera>();
+		Then("call GameplayManager.Changecam");
+		Assert.Equal(0.65f, cam.distance);
+		Then("call GameplayManager.Changecam");
+		Assert.Equal(5f, cam.distance);
+		Assert.Equal(350f, Find("CamLookAt").transform.localEulerAngles.y, 1);
+		Then("call GameplayManager.Changecam");
+		Assert.Equal(3f, cam.distance);
+		Assert.Equal(2, GameManager.Instance.tCount);
+	}
+
+	[Fact]
+	public void SmashingAPropBreaksItsPiecesScoresOnceAndTheTextFadesAway()
+	{
+		ToLevel();
+		Then("hit Goat CoinBoxPiece1");
+		ObjectID box = Find("CoinBox").GetComponent<ObjectID>();
+		Assert.True(box.mb_ISCollided);
+		Assert.True(Active("CoinBoxParticle"));
+		Assert.All(box.objChildren.Where(p => p), p => Assert.Equal(0.5f, p.GetComponent<Rigidbody>().drag));
+		Assert.Equal(1f, Find("CoinBoxPiece2").GetComponent<Rigidbody>().mass);
+		Assert.True(Find("Score"));
+		Then("hit Goat CoinBoxPiece2");
+		Assert.Single(Engine.Objects, g => g.name == "Score");
+		Then("wait 2.1");
+		Assert.False(Find("Score"));
+		Assert.False(Find("CoinBoxPiece1"));
+	}
+
+	[Theory]
+	[InlineData("CartPiece1", 5f)]
+	[InlineData("BarrelPiece1", 0.25f)]
+	[InlineData("FencePiece1", 2f)]
+	public void EachPropTypeBreaksWithItsMass(string piece, float mass)
+	{
+		ToLevel();
+		Then("hit Goat " + piece);
+		Assert.Equal(mass, Find(piece).GetComponent<Rigidbody>().mass);
+	}
+
+	[Fact]
+	public void InTheCityEveryTaggedPropBreaksWithMassOne()
+	{
+		ToLevel("mg_CityThemeBtn");
+		Then("hit Goat CartPiece1");
+		Assert.Equal(1f, Find("CartPiece1").GetComponent<Rigidbody>().mass);
+		Assert.Equal(0.1f, Find("CartPiece2").GetComponent<Rigidbody>().drag);
+		Assert.True(Find("CartPiece1").GetComponent<Rigidbody>().velocity.y > 0);
+	}
+
+	[Fact]
+	public void AHitPropIsRemovedFarFromTheGoatAndRebuiltAtItsHome()
+	{
+		ToLevel();
+		Vector3 home = Find("Cart").transform.position;
+		Then("hit Goat CartPiece1", "wait 0.1");
+		Find("Goat").transform.position = home + new Vector3(0, 0, -40);
+		Camera.main.transform.position = home + new Vector3(0, 0, -40);
+		Camera.main.transform.rotation = Quaternion.Euler(0, 180, 0);
+		Then("wait 0.5");
+		Assert.DoesNotContain(Engine.Objects, g => g.name == "Cart" && g.GetComponent<ObjectID>().mb_ISCollided);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void SheepGoesRagdollPlaysItsDeathAndIsGoneAfterTenSeconds()
+	{
+		ToLevel();
+		Then("hit Goat Sheep");
+		Assert.Equal("_death", Find("Sheep").GetComponent<Animation>().playing);
+		Assert.False(Find("SheepSpine").GetComponent<Rigidbody>().isKinematic);
+		Assert.False(Find("Sheep").GetComponent<AnimalBackAndForthMovement>().enabled);
+		Then("wait 10.1");
+		Assert.False(Find("Sheep"));
+	}
+
+	[Fact]
+	public void APersonBleedsScoresTwentyInPlayAndIsGoneAfterFiveSeconds()
+	{
+		ToLevel();
+		Then("hit Goat Person");
+		Assert.False(Find("Person").GetComponent<Animator>().enabled);
+		Assert.True(Find("BloodParticle(Clone)"));
+		Assert.Equal(20, PlayerPrefs.GetInt(GlobalVariables.g_sCurrentScore));
+		Assert.Equal(10020, PlayerPrefs.GetInt(GlobalVariables.g_sTotalPointsScored));
+		Assert.Equal(1, PlayerPrefs.GetInt(GlobalVariables.g_sAchievementCurVal + 9));
+		Then("wait 5.1");
+		Assert.False(Find("Person"));
+	}
+
+	[Fact]
+	public void HitsOutsidePlayCountForAchievementsButScoreNothing()
+	{
+		ToLevel();
+		Manager.mGameState = eGAME_STATE.PauseState;
+		Then("call AICar.OnCarhit");
+		Assert.Equal(0, PlayerPrefs.GetInt(GlobalVariables.g_sCurrentScore));
+		Assert.Equal(1, PlayerPrefs.GetInt(GlobalVariables.g_sAchievementCurVal + 8));
+		PlayerPrefs.SetInt(GlobalVariables.g_sAchievementBool + 8, 1);
+		Manager.mGameState = eGAME_STATE.PlayState;
+		Then("call AICar.OnCarhit");
+		Assert.Equal(25, PlayerPrefs.GetInt(GlobalVariables.g_sCurrentScore));
+		Assert.Equal(1, PlayerPrefs.GetInt(GlobalVariables.g_sAchievementCurVal + 8));
+		Assert.Equal(25, PlayerPrefs.GetInt(GlobalVariables.g_sAchievementCurVal + 1));
+	}
+
+	[Fact]
+	public void EnemyGoatLosesItsAnimationAndGoesRagdoll()
+	{
+		ToLevel();
+		Then("hit Goat EnemyGoat");
+		Assert.True(Find("EnemyGoat").GetComponent<EnemyGoatCharacter>().mb_IsCollided);
+		Assert.False(Find("EnemyGoatSpine").GetComponent<Rigidbody>().isKinematic);
+	}
+
+	[Fact]
+	public void TheCarBreaksPropsAndWaterEndsTheGame()
+	{
+		ToLevel();
+		Then("hit Car CartPiece1");
+		Assert.True(Find("Cart").GetComponent<ObjectID>().mb_ISCollided);
+		Then("enter Car Lake");
+		Assert.False(Find("Car").GetComponent<CarController>().enabled);
+		Assert.Equal(eGAME_STATE.GameOverState, Manager.mGameState);
+	}
+
+	[Fact]
+	public void InCarModeTouchingAHitPropTurnsItsPiecesCollidersOffAfterFourSeconds()
+	{
+		ToLevel();
+		Then("hit Car FencePiece1");
+		Manager.mGameContoller = eGAME_CONTROLLER.Car;
+		Then("hit Car FencePiece2 4.1");
+		Assert.False(Find("FencePiece3").GetComponent<Collider>().enabled);
+	}
+
+	[Fact]
+	public void InTheCityTheCarHitsAnAICarForTwentyFivePoints()
+	{
+		ToLevel("mg_CityThemeBtn");
+		Then("hit Car AICar");
+		Assert.True(Find("AICar").GetComponent<CarAIMovementController>()._isCollision);
+		Assert.Equal(25, PlayerPrefs.GetInt(GlobalVariables.g_sCurrentScore));
+	}
+
+	[Fact]
+	public void EscapePausesAndClosesThePausePage()
+	{
+		ToLevel();
+		Then("key Escape", "wait 1");
+		Assert.Equal(eGAME_STATE.PauseState, Manager.mGameState);
+		Assert.True(Active("PausePage"));
+		Then("key Escape", "wait 0.5");
+		Assert.Equal(eGAME_STATE.PlayState, Manager.mGameState);
+		Assert.False(Active("PausePage"));
+	}
+
+	[Fact]
+	public void GameOverOpensTheTimeUpPageWhoseEscapeRetriesOnTheThemePage()
+	{
+		ToLevel();
+		Then("hit Goat CoinBoxPiece1", "hit Goat Person", "enter Goat Cliff", "wait 3");
+		Assert.Equal("Death_Animation", Find("Goat").GetComponent<Animation>().playing);
+		Assert.False(Find("Goat").GetComponent<CharacterController>().enabled);
+		Assert.True(Active("TimeUpPage"));
+		Assert.Equal("20", Find("TimeUpPage/mg_Score").GetComponent<GUIText>().text);
+		Assert.Equal(new Vector3(0.41f, 0.2f, 3), Find("TimeUpPage/mg_Retry").transform.position);
+		Then("key Escape", "wait 4");
+		Assert.Equal("GoatSelectionScene", Application.loadedLevelName);
+		Assert.True(Active("ThemeSelectionHandler"));
+	}
+
+	[Fact]
+	public void LevelCompletePageCountsAdvancesTheTaskAndItsHomeGoesToTheMenu()
+	{
+		ToLevel("mg_VillageThemeBtn", "mg_TimeTrailBtn", "pref taskIndex 3", "pref Rating_Counter 4");
+		Manager.mGameState = eGAME_STATE.GameWinState;
+		Then("open LevelCompletePage", "wait 3");
+		Assert.Equal(5, PlayerPrefs.GetInt("Rating_Counter"));
+		Assert.Equal(1, PlayerPrefs.GetInt("IsRandomTask"));
+		Assert.False(Active("TaskInGamePage"));
+		Assert.Equal(new Vector3(0.19f, 0.08f, 5f), Find("lc_Home").transform.position);
+		Assert.False(GlobalVariables.g_bIsAnimationAvaliable);
+		Then("click lc_Home", "wait 4");
+		Assert.Equal("GoatSelectionScene", Application.loadedLevelName);
+		Assert.False(GoatMenuHandler.isRetryPress);
+	}
+}
