@@ -146,7 +146,7 @@ public static class Scenes
 		head.AddComponent<Animator>();
 		head.AddComponent<Renderer>();
 		Add<GoatHeadAnimationHandlerLoading>(head);
-		Add<LoadingRotate>(Obj("LoadingWheel"));
+		Add<LoadingRotate>(Obj("LoadingWheel"), "speed", 5f);
 	}
 
 	static void Theme(bool city)
@@ -159,7 +159,8 @@ public static class Scenes
 			"mFrist", new[] { 1, 2, 2, 3, 3, 4, 4, 5, 5 },
 			"mSecond", new[] { 1, 1, 2, 2, 3, 3, 4, 4, 5 },
 			"mThird", new[] { 0, 1, 1, 2, 2, 3, 3, 4, 4 },
-			"mFourth", new[] { 0, 0, 1, 1, 2, 2, 3, 3, 4 });
+			"mFourth", new[] { 0, 0, 1, 1, 2, 2, 3, 3, 4 },
+			"task1", 1, "task2", 1, "task3", 1);
 
 		// The goat, with what its scripts find by name.
 		GameObject goat = Obj("Goat", tag: "Player");
@@ -179,8 +180,8 @@ public static class Scenes
 		Obj("Body", goat).AddComponent<Collider>();
 
 		Camera cam = Camera.main;
-		Add<SmooothCamera>(cam.gameObject, "target", lookAt.transform, "distance", 3f, "height", 1.5f);
-		Add<CameraHandler>(Obj("CameraHandler"), "target", lookAt.transform);
+		Add<SmooothCamera>(cam.gameObject, "target", lookAt.transform, "target2", GameObject.Find("Target2"), "CarAngle", GameObject.Find("carAngle"), "distance", 3f, "height", 1.5f);
+		Add<CameraHandler>(Obj("SideCamera"), "target", lookAt.transform, "MoveForwardPos", GameObject.Find("MoveFrowardPos"), "MoveBackPos", GameObject.Find("MoveBackPos"), "CarAngle", GameObject.Find("carAngle"));
 
 		// The in-game pages: the task briefing and panel are up at the start, the rest hidden. The
 		// manager comes first, so it reads a key press before the pages act on it.
@@ -258,7 +259,7 @@ public static class Scenes
 		Add<CarUserControl>(car);
 		Add<CarCollisionHandler>(car);
 		Obj("JeepCollider", car).AddComponent<Collider>();
-		Add<TyreRotate>(Obj("Tyre", car));
+		Add<TyreRotate>(Obj("Tyre", car), "speed", 5f);
 		Add<BikeTyrerotate>(Obj("BikeTyre", car));
 
 		// Level effects.
@@ -286,11 +287,11 @@ public static class Scenes
 		GameObject sun = Obj("BetterLight");
 		sun.AddComponent<Light>();
 		Add<MelneNix.BetterLightScript>(sun);
-		Add<MelneNix.loopScript>(Obj("Loop"));
-		Add<Rotate>(Obj("Windmill"));
-		Add<goatrotat>(Obj("GoatStatue"));
+		Add<MelneNix.loopScript>(Obj("Loop"), "chosenEffect", Prefab("LoopEffect"));
+		Add<Rotate>(Obj("Windmill"), "speed", 30f);
+		Add<goatrotat>(Obj("GoatStatue"), "speed", 30f);
 		Add<ObjectRotationScript>(Obj("RotatingCar"));
-		if (!city) Add<ArrowScript>(Obj("Arrow"));
+		if (!city) Add<ArrowScript>(Obj("Arrow", at: new Vector3(-4, 0, -3)));
 	}
 
 	/// <summary>A breakable prop: a parent with its ObjectID and particle, and pieces tagged with the prop's tag.</summary>
@@ -356,7 +357,7 @@ public static class Scenes
 	{
 		MainCamera(Vector3.zero);
 		Add<Loading>(Obj("Loading"));
-		Add<LoadingRotate>(Obj("LoadingWheel"));
+		Add<LoadingRotate>(Obj("LoadingWheel"), "speed", 5f);
 	}
 
 	static void BullSelectionScene()

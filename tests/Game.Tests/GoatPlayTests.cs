@@ -302,4 +302,118 @@ public class GoatPlayTests
 		Assert.Equal("GoatSelectionScene", Application.loadedLevelName);
 		Assert.False(GoatMenuHandler.isRetryPress);
 	}
+
+	[Fact]
+	public void EnvironmentKeepsAChunkAndItsTwoLoopNeighboursActive()
+	{
+		ToLevel();
+		Then("call EnvironmentController.SetToActiveDeactive ENV4");
+		var active = Enumerable.Range(0, 8).Where(i => Active("ENV" + i)).ToArray();
+		Assert.Equal(new[] { 2, 4, 7 }, active);
+	}
+
+	[Fact]
+	public void AICarParksFarAwayHaltsNearThePlayerAndMovesOnPastTen()
+	{
+		ToLevel();
+		GameObject car = Find("AICar");
+		Then("wait 0.5");
+		Vector3 moving = car.transform.position;
+		Assert.NotEqual(new Vector3(0, 0, 20), moving);
+		Find("Goat").transform.position = car.transform.position + new Vector3(0, -1, 60);
+		Then("wait 0.2");
+		Vector3 parked = car.transform.position;
+		Then("wait 0.5");
+		Assert.Equal(parked, car.transform.position);
+		Find("Goat").transform.position = car.transform.position + new Vector3(0, -1, 5);
+		Then("wait 0.5");
+		Assert.NotEqual(parked, car.transform.position);
+		parked = car.transform.position;
+		Then("wait 0.1");
+		Vector3 halted = car.transform.position;
+		Then("wait 0.5");
+		Assert.Equal(halted, car.transform.position);
+	}
+
+	[Fact]
+	public void SheepWalksItsWaypointsAndLoops()
+	{
+		ToLevel();
+		GameObject sheep = Find("Sheep");
+		var z = new System.Collections.Generic.List<float>();
+		for (int i = 0; i < 80; i++) { Then("wait 0.1"); z.Add(sheep.transform.position.z); }
+		int far = z.FindIndex(v => v > 5f);
+		Assert.True(far >= 0);
+		Assert.Contains(z.Skip(far), v => v < 4f);
+		Assert.InRange(z.Min(), 3f, 3.2f);
+	}
+
+	[Fact]
+	public void PeopleAnimateOnlyWithinFortyUnitsOfTheLookAt()
+	{
+		ToLevel();
+		Find("Goat").transform.position = new Vector3(2, 0, 60);
+		Then("wait 0.1");
+		Assert.False(Find("Person").GetComponent<Animator>().enabled);
+		Find("Goat").transform.position = Vector3.zero;
+		Then("wait 0.1");
+		Assert.True(Find("Person").GetComponent<Animator>().enabled);
+	}
+
+	[Fact]
+	public void ArrowTurnsTowardTheNearestTargetLeftAfterMetTasksDropTheirGroup()
+	{
+		ToLevel();
+		Then("wait 0.1");
+		Transform arrow = Find("Arrow").transform;
+		Vector3 toCart = (Find("Cart").transform.position - arrow.position).normalized;
+		Assert.True(Vector3.Dot(arrow.forward, toCart) > 0.999f);
+	}
+
+	[Fact]
+	public void HippoStaysInTheJungleOnlyWhenItIsTheOneTask()
+	{
+		Run("goat");
+		Engine.StartScene("Jungle_Theme");
+		Then("wait 2.1");
+		Assert.True(Find("HIPPOPOTAMUS"));
+		TaskHandler.Instance.task1 = 1;
+		Engine.StartScene("Jungle_Theme");
+		TaskHandler.Instance.task1 = 1;
+		Then("wait 2.1");
+		Assert.False(Find("HIPPOPOTAMUS"));
+	}
+
+	[Fact]
+	public void LevelEffectsGoOffGlowsAreCollectedAndLightsDim()
+	{
+		ToLevel();
+		Then("enter Body Grass", "enter JeepCollider Bonfire", "enter Body Glow", "wait 0.3");
+		Assert.True(Active("Leaves"));
+		Assert.True(Find("Leaf").GetComponent<Rigidbody>().useGravity);
+		Assert.True(Active("Blast"));
+		Assert.False(Find("Glow"));
+		Assert.False(Find("BetterLight"));
+		Assert.NotEqual(Color.white, Find("Candle").GetComponent<Light>().color);
+		Assert.True(Find("LoopEffect(Clone)"));
+		float turned = Find("Windmill").transform.eulerAngles.y;
+		Then("wait 1");
+		Assert.Equal(turned + 30f, Find("Windmill").transform.eulerAngles.y, 0);
+	}
+
+	[Fact]
+	public void TouchAndTimerTriggersPlayTheirParticlesAndSounds()
+	{
+		ToLevel();
+		Then("wait 1.1");
+		Assert.True(Find("ParticlesTimer").GetComponent<ParticleSystem>().isPlaying);
+		Assert.True(Then("click SoundTouch").Saw("[sound]"));
+		Then("click ParticlesTouch");
+		Assert.True(Find("ParticlesTouch").GetComponent<ParticleSystem>().isPlaying);
+		Then("call RotatingCar.RotateCarForAnimation", "wait 1.1");
+		Assert.Equal(0f, Find("RotatingCar").transform.eulerAngles.y, 0);
+		Assert.Equal("cookies1", Find("CookieLight").GetComponent<Light>().cookie.name);
+		Then("wait 5");
+		Assert.Equal("cookies2", Find("CookieLight").GetComponent<Light>().cookie.name);
+	}
 }
