@@ -416,4 +416,19 @@ public class GoatPlayTests
 		Then("wait 5");
 		Assert.Equal("cookies2", Find("CookieLight").GetComponent<Light>().cookie.name);
 	}
+
+	[Fact]
+	public void CamerasFollowTheLookAtAndTheSideCameraPicksItsAnchorByDirection()
+	{
+		ToLevel();
+		Then("axis Vertical 0.3", "wait 1", "axis Vertical 0", "wait 2");
+		Transform lookAt = Find("CamLookAt").transform;
+		Assert.Equal(lookAt.position.z - 3f, Camera.main.transform.position.z, 1);
+		Transform side = Find("SideCamera").transform;
+		Assert.Equal(Find("MoveFrowardPos").transform.position.z, side.position.z, 1);
+		Then("axis Vertical -0.5", "wait 2");
+		Assert.False(GlobalVariables.g_bIsMoveBack);
+		Assert.InRange(Find("MoveBackPos").transform.position.z - side.position.z, 0f, 1f);
+		Assert.Equal(256f, Find("GUISizeHandler").GetComponent<GUITexture>().pixelInset.width);
+	}
 }
