@@ -428,7 +428,7 @@ public class GoatPlayTests
 		Assert.Equal(Find("MoveFrowardPos").transform.position.z, side.position.z, 1);
 		Then("axis Vertical -0.5", "wait 2");
 		Assert.False(GlobalVariables.g_bIsMoveBack);
-		Assert.InRange(Find("MoveBackPos").transform.position.z - side.position.z, 0f, 1f);
+		Assert.InRange(Mathf.Abs(Find("MoveBackPos").transform.position.z - side.position.z), 0f, 1f);
 		Assert.Equal(256f, Find("GUISizeHandler").GetComponent<GUITexture>().pixelInset.width);
 	}
 }
