@@ -2,6 +2,7 @@
 // code (engine scenes are not written). Pages that a script opens start inactive.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using static Build;
@@ -335,11 +336,11 @@ public static class Scenes
 		MainCamera(Vector3.zero);
 		GameObject canvas = Obj("Canvas");
 		Add<AllBtnActions>(canvas);
-		Add<menubtns>(canvas);
+		Add<menubtns>(Obj("menubtns", canvas));
 		Add<MenuAnims>(canvas);
 		Sound(canvas);
 		GameObject horse = Obj("MenuHorse");
-		horse.AddComponent<Animation>();
+		horse.AddComponent<Animation>().clips = new[] { "runNew", "Horse2ForwardHit", "Horse2Idle1", "Horse2Idle2", "Horse2Eating" }.Select(n => new AnimationClip { name = n }).ToArray();
 		GameObject cowBoy = Obj("CowBoy", horse);
 		cowBoy.AddComponent<Animation>();
 		Add<menuHorseScript>(horse, "horse", horse, "cowBoy", cowBoy, "targetPos", new[] { Obj("HorseTarget1", at: new Vector3(5, 0, 0)), Obj("HorseTarget2", at: new Vector3(10, 0, 0)) });
@@ -402,7 +403,6 @@ public static class Scenes
 		timer.AddComponent<Text>();
 		Add<LevelTargetmanager>(canvas, "CounterText", counter.GetComponent<Text>());
 		Add<TimeManager>(canvas, "TimerText", timer.GetComponent<Text>());
-		Add<BullAttackAnim>(canvas);
 		Add<pausemenu>(canvas, "ResumeMenuParent", Obj("ResumeMenuParent", canvas, active: false), "Pausemenu", Obj("Pausemenu", canvas));
 
 		var players = new List<object>();
@@ -411,6 +411,8 @@ public static class Scenes
 			GameObject bull = Obj("Player" + i, tag: "GOAT");
 			bull.AddComponent<Animator>();
 			bull.AddComponent<Rigidbody>();
+			bull.AddComponent<Animation>().clips = new[] { new AnimationClip { name = "Attack" } };
+			Add<BullAttackAnim>(bull);
 			players.Add("Player" + i); players.Add(bull);
 		}
 		var spawner = new List<object>(players);
@@ -433,20 +435,22 @@ public static class Scenes
 			t.AddComponent<Collider>();
 			Add<charecterDestroy>(t);
 		}
-		Mover<charmovement>("Walker");
-		Mover<car2movement>("Car2");
-		Mover<carmovementfrontback>("CarFrontBack");
-		Mover<Enemy1movememt>("Enemy1");
-		Mover<enemy3movement>("Enemy3");
-		Add<carmove>(Obj("CarFollower"));
-		Add<charmoving>(Obj("CharMoving"));
+		Mover<charmovement>("Walker", new Vector3(0, 0, 10));
+		Mover<car2movement>("Car2", new Vector3(0, 0, 12));
+		Mover<carmovementfrontback>("CarFrontBack", new Vector3(0, 0, 14));
+		Mover<Enemy1movememt>("Enemy1", new Vector3(0, 0, 16));
+		Mover<enemy3movement>("Enemy3", new Vector3(0, 0, 18));
+		Add<carmove>(Obj("CarFollower"), "speed", 2f, "target", Obj("CarFollowerTarget", at: new Vector3(0, 0, 30)).transform);
+		GameObject walker = Obj("CharMoving");
+		walker.AddComponent<Animator>();
+		Add<charmoving>(walker, "dest", Obj("CharMovingDest", at: new Vector3(5, 0, 0)), "speed", 2f);
 	}
 
-	static void Mover<T>(string name) where T : Component
+	/// <summary>A mover shuttling between two points ten units apart.</summary>
+	static void Mover<T>(string name, Vector3 at) where T : Component
 	{
-		GameObject go = Obj(name);
-		go.AddComponent<Animation>();
-		Add<T>(go);
+		GameObject go = Obj(name, at: at);
+		Add<T>(go, "speed", 2f, "Charecter", go, "pointA", Obj(name + "PointA", at: at), "pointB", Obj(name + "PointB", at: at + new Vector3(10, 0, 0)));
 	}
 
 	static void Win()

@@ -143,7 +143,7 @@ public class iTween : MonoBehaviour
 
 	void Apply(float t)
 	{
-		Vector3 v = Vector3.Lerp(m_From, m_To, t);
+		Vector3 v = t < 1f ? Vector3.Lerp(m_From, m_To, t) : m_To;
 		switch (type)
 		{
 			case "move":
