@@ -309,4 +309,49 @@ public class BullTests
 		Assert.True(Active("sound_off"));
 		Assert.False(Active("sound_on"));
 	}
+
+	[Theory]
+	[InlineData("Win", "Next", "next")]
+	[InlineData("Fail", "Retry", "Retry1")]
+	[InlineData("Store", "levels", "goats")]
+	[InlineData("Settings", "tittle", "home")]
+	[InlineData("GoatSelection", "Career", "home")]
+	[InlineData("LevelSelection", "title", "next")]
+	[InlineData("Menu", "PlayBtn", "store")]
+	public void PagesAnimateTheirButtonsIntoPlace(string scene, string moved, string scaled)
+	{
+		ToMenu();
+		Engine.StartScene(scene);
+		Then("wait 0.05");
+		Vector3 from = Find(moved).transform.position, size = Find(scaled).transform.localScale;
+		Then("wait 4");
+		Assert.True(from != Find(moved).transform.position || size != Find(scaled).transform.localScale);
+		Assert.True(Find(moved).transform.position == Vector3.zero || Find(moved).transform.localScale == Vector3.one);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void StoreAndSettingsHomeGoToTheMenu()
+	{
+		ToMenu();
+		Then("call menubtns.Settings");
+		Assert.True(Then("call Canvas.More").Saw("More..."));
+		Then("call Canvas.Home");
+		Assert.Equal("Menu", Application.loadedLevelName);
+		Then("call menubtns.Store");
+		Assert.True(Then("call Canvas.Restore").Saw("Restore..."));
+		Then("call Canvas.Home");
+		Assert.Equal("Menu", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void MenuHorseRunsToItsTargetsThenPlaysIdleClips()
+	{
+		ToMenu();
+		Animation horse = Find("MenuHorse").GetComponent<Animation>();
+		Assert.Equal("runNew", horse.playing);
+		Then("wait 30");
+		Assert.InRange(Vector3.Distance(Find("HorseTarget2").transform.position, Find("MenuHorse").transform.position), 0f, 0.5f);
+		Assert.Contains(horse.playing, new[] { "Horse2ForwardHit", "Horse2Idle1", "Horse2Idle2", "Horse2Eating" });
+	}
 }
