@@ -333,11 +333,8 @@ public static class Scenes
 
 	static void BullMenu()
 	{
-		MainCamera(Vector3.zero);
-		GameObject canvas = Obj("Canvas");
-		Add<AllBtnActions>(canvas);
+		GameObject canvas = Page(typeof(AllBtnActions), typeof(MenuAnims));
 		Add<menubtns>(Obj("menubtns", canvas));
-		Add<MenuAnims>(canvas);
 		Sound(canvas);
 		GameObject horse = Obj("MenuHorse");
 		horse.AddComponent<Animation>().clips = new[] { "runNew", "Horse2ForwardHit", "Horse2Idle1", "Horse2Idle2", "Horse2Eating" }.Select(n => new AnimationClip { name = n }).ToArray();
@@ -363,11 +360,7 @@ public static class Scenes
 
 	static void BullSelectionScene()
 	{
-		MainCamera(Vector3.zero);
-		GameObject canvas = Obj("Canvas");
-		Add<AllBtnActions>(canvas);
-		Add<bullselectionanim>(canvas);
-		Add<Bullsbtnnextprev>(canvas);
+		Page(typeof(AllBtnActions), typeof(bullselectionanim), typeof(Bullsbtnnextprev));
 		GameObject bulls = Obj("Bulls");
 		for (int i = 1; i <= 5; i++)
 		{
@@ -379,9 +372,7 @@ public static class Scenes
 
 	static void LevelSelection()
 	{
-		MainCamera(Vector3.zero);
-		GameObject canvas = Obj("Canvas");
-		Add<AllBtnActions>(canvas);
+		GameObject canvas = Page(typeof(AllBtnActions), typeof(levelselanim));
 		GameObject levels = Obj("Levels", canvas);
 		var cards = new GameObject[15];
 		for (int i = 0; i < 15; i++) cards[i] = Obj("level" + (i + 1), levels);
@@ -389,7 +380,6 @@ public static class Scenes
 		for (int i = 0; i < 15; i++) { fields.Add("level" + (i + 1)); fields.Add(cards[i]); }
 		Add<levellocksnew>(canvas, fields.ToArray());
 		Add<Btnprevnext>(canvas, fields.ToArray());
-		Add<levelselanim>(canvas);
 		Add<SwipeManager>(Obj("SwipeManager"), "obj", Array.ConvertAll(cards, c => c.transform));
 	}
 
@@ -453,53 +443,26 @@ public static class Scenes
 		Add<T>(go, "speed", 2f, "Charecter", go, "pointA", Obj(name + "PointA", at: at), "pointB", Obj(name + "PointB", at: at + new Vector3(10, 0, 0)));
 	}
 
-	static void Win()
+	/// <summary>A uGUI page: the camera, and a Canvas holding the page's scripts.</summary>
+	static GameObject Page(params Type[] scripts)
 	{
 		MainCamera(Vector3.zero);
 		GameObject canvas = Obj("Canvas");
-		Add<completebtnaction>(canvas);
-		Add<completeanim>(canvas);
-		Add<LevelCompleteAnim>(canvas);
-		Add<winanim>(canvas);
+		foreach (Type script in scripts) Fill(canvas.AddComponent(script));
+		return canvas;
 	}
 
-	static void Fail()
-	{
-		MainCamera(Vector3.zero);
-		GameObject canvas = Obj("Canvas");
-		Add<failanim>(canvas);
-		Add<failbtns>(canvas);
-		Add<LevelFailAnim>(canvas);
-	}
+	static void Win() { Page(typeof(completebtnaction), typeof(completeanim), typeof(LevelCompleteAnim), typeof(winanim)); }
 
-	static void Store()
-	{
-		MainCamera(Vector3.zero);
-		GameObject canvas = Obj("Canvas");
-		Add<AllBtnActions>(canvas);
-		Add<storebtns>(canvas);
-		Add<StoreAnims>(canvas);
-		Add<storeanim>(canvas);
-	}
+	static void Fail() { Add<failbtns>(Obj("failbtns", Page(typeof(failanim), typeof(LevelFailAnim)))); }
 
-	static void Settings()
-	{
-		MainCamera(Vector3.zero);
-		GameObject canvas = Obj("Canvas");
-		Add<settingsbtns>(canvas);
-		Add<settingsanim>(canvas);
-		Sound(canvas);
-	}
+	static void Store() { Add<storebtns>(Obj("storebtns", Page(typeof(AllBtnActions), typeof(StoreAnims), typeof(storeanim)))); }
+
+	static void Settings() { Sound(Page(typeof(settingsbtns), typeof(settingsanim))); }
 
 	static void HorseSelection()
 	{
-		MainCamera(Vector3.zero);
-		GameObject canvas = Obj("Canvas");
-		Add<goatselanim>(canvas);
-		Add<goatselectionbtns>(canvas);
-		Add<ModeSelAnim>(canvas);
-		Add<CheckHorseLocks>(canvas);
-		Add<CheckLockTheme>(canvas);
+		Page(typeof(goatselanim), typeof(goatselectionbtns), typeof(ModeSelAnim), typeof(CheckHorseLocks), typeof(CheckLockTheme));
 		GameObject horses = Obj("Horses");
 		foreach (string arrow in new[] { "RArrow", "LArrow" })
 		{

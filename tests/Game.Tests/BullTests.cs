@@ -290,7 +290,10 @@ public class BullTests
 		Engine.StartScene("Fail");
 		Then("call Canvas.Retry");
 		Assert.Equal("Fail", Application.loadedLevelName);
-		Then("call Canvas.Home");
+		Then("call failbtns.Retry");
+		Assert.Equal("Village_Theme", Application.loadedLevelName);
+		Engine.StartScene("Fail");
+		Then("call failbtns.Home");
 		Assert.Equal("Menu", Application.loadedLevelName);
 	}
 
@@ -339,8 +342,8 @@ public class BullTests
 		Then("call Canvas.Home");
 		Assert.Equal("Menu", Application.loadedLevelName);
 		Then("call menubtns.Store");
-		Assert.True(Then("call Canvas.Restore").Saw("Restore..."));
-		Then("call Canvas.Home");
+		Assert.True(Then("call storebtns.Restore").Saw("Restore..."));
+		Then("call storebtns.Home");
 		Assert.Equal("Menu", Application.loadedLevelName);
 	}
 
