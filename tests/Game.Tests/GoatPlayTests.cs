@@ -16,6 +16,21 @@ public class GoatPlayTests
 	static GameplayManager Manager { get { return GameplayManager.Instance; } }
 
 	[Fact]
+	public void LoadingSceneTurnsTheGoatHeadOnAndFillsTheBar()
+	{
+		Run("goat");
+		Then(LaterToThemePage);
+		Then("click mg_VillageThemeBtn", "wait 2", "click mg_TimeTrailBtn", "wait 3", "tap 640 400", "wait 0.1");
+		Assert.Equal("LoadingScene", Application.loadedLevelName);
+		Assert.True(Find("GoatHead").GetComponent<Animator>().enabled);
+		Assert.True(Find("GoatHead").GetComponent<Renderer>().enabled);
+		var progress = typeof(LoadingPage).GetField("progress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		float early = (float)progress.GetValue(LoadingPage.Instance);
+		Then("wait 1");
+		Assert.True((float)progress.GetValue(LoadingPage.Instance) > early);
+	}
+
+	[Fact]
 	public void LoadingPageLoadsTheLevelThenHandsOverAndRemovesItself()
 	{
 		ToLevel();
