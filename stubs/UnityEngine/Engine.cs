@@ -174,13 +174,13 @@ namespace UnityEngine
 				bool active = go.activeInHierarchy;
 				foreach (Component c in go.m_Components.ToArray()) DestroyComponent(c, active);
 				go.m_Destroyed = true;
-				go.transform.parent?.m_Children.Remove(go.transform);
-				s_Objects.Remove(go);
+				go.transform.parent?.m_Children.RemoveAll(t => ReferenceEquals(t, go.transform));
+				s_Objects.RemoveAll(g => ReferenceEquals(g, go));
 			}
 			else if (obj is Component c && !(c is Transform))
 			{
 				DestroyComponent(c, c.gameObject.activeInHierarchy);
-				c.gameObject.m_Components.Remove(c);
+				c.gameObject.m_Components.RemoveAll(x => ReferenceEquals(x, c));
 			}
 			else if (!(obj is Component)) obj.m_Destroyed = true;
 		}

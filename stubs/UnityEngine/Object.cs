@@ -283,7 +283,7 @@ namespace UnityEngine
 		{
 			Vector3 pos = position; Quaternion rot = rotation;
 			bool wasActive = gameObject.activeInHierarchy;
-			m_Parent?.m_Children.Remove(this);
+			m_Parent?.m_Children.RemoveAll(t => ReferenceEquals(t, this));
 			m_Parent = p;
 			p?.m_Children.Add(this);
 			if (worldPositionStays) { position = pos; rotation = rot; }
