@@ -419,12 +419,14 @@ public static class Scenes
 		blood.AddComponent<ParticleSystem>();
 		GameObject fire = Obj("FireExplosion");
 		fire.AddComponent<ParticleSystem>();
+		// Five targets of each tag, enough for the level that wants the most.
 		foreach (var target in new[] { ("Villager", "Human"), ("Biker", "Bike"), ("Jeep", "Car") })
-		{
-			GameObject t = Obj(target.Item1, tag: target.Item2, at: new Vector3(0, 0, 5));
-			t.AddComponent<Collider>();
-			Add<charecterDestroy>(t);
-		}
+			for (int i = 1; i <= 5; i++)
+			{
+				GameObject t = Obj(target.Item1 + i, tag: target.Item2, at: new Vector3(i, 0, 5));
+				t.AddComponent<Collider>();
+				Add<charecterDestroy>(t);
+			}
 		Mover<charmovement>("Walker", new Vector3(0, 0, 10));
 		Mover<car2movement>("Car2", new Vector3(0, 0, 12));
 		Mover<carmovementfrontback>("CarFrontBack", new Vector3(0, 0, 14));

@@ -212,13 +212,12 @@ public class BullTests
 	{
 		ToLevel(1);
 		Then("wait 1", "call VehicleSpawner.Okbtn", "wait 1");
-		var lines = Then("hit Player1 Jeep", "wait 0.5");
+		var lines = Then("hit Player1 Jeep1", "wait 0.5");
 		Assert.True(Find("FireExplosion").GetComponent<ParticleSystem>().isPlaying);
 		Assert.True(lines.Saw("[sound] Humanpain"));
-		Assert.False(Find("Jeep"));
+		Assert.False(Find("Jeep1"));
 		Assert.Equal(1, LevelTargetmanager.TargetsFinished);
-		LevelTargetmanager.TargetsFinished++;
-		Then("wait 1.1");
+		Then("hit Player1 Jeep2", "wait 1.5");
 		Assert.Equal("Win", Application.loadedLevelName);
 		Assert.Equal(2, PlayerPrefs.GetInt("TotalLevelsUnlocked"));
 	}
@@ -227,7 +226,7 @@ public class BullTests
 	public void AWrongTargetFailsALevelWantingOneTag()
 	{
 		ToLevel(1);
-		Then("wait 1", "call VehicleSpawner.Okbtn", "wait 1", "hit Player1 Villager");
+		Then("wait 1", "call VehicleSpawner.Okbtn", "wait 1", "hit Player1 Villager1");
 		Assert.Equal("Fail", Application.loadedLevelName);
 	}
 
@@ -235,7 +234,7 @@ public class BullTests
 	public void BloodForPeopleAndNoFailWhenTheLevelWantsAllThreeTags()
 	{
 		ToLevel(7, "pref TotalLevelsUnlocked 7");
-		Then("wait 1", "call VehicleSpawner.Okbtn", "wait 1", "hit Player1 Villager", "wait 0.6");
+		Then("wait 1", "call VehicleSpawner.Okbtn", "wait 1", "hit Player1 Villager1", "wait 0.6");
 		Assert.True(Find("BloodParticle").GetComponent<ParticleSystem>().isPlaying);
 		Assert.Equal(8, Object.FindObjectOfType<LevelTargetmanager>().LevelTarget);
 		Assert.Equal(1, LevelTargetmanager.TargetsFinished);
