@@ -446,4 +446,17 @@ public class GoatPlayTests
 		Assert.InRange(Mathf.Abs(Find("MoveBackPos").transform.position.z - side.position.z), 0f, 1f);
 		Assert.Equal(256f, Find("GUISizeHandler").GetComponent<GUITexture>().pixelInset.width);
 	}
+
+	[Fact]
+	public void EnteringATriggerWithABodyAttacksButNotAFlower()
+	{
+		ToLevel();
+		Animation anim = Find("Goat").GetComponent<Animation>();
+		Then("hit Goat RedFlowerPiece1", "wait 0.5", "enter Goat RedFlowerPiece2");
+		Assert.NotEqual("Attack1_Animation", anim.playing);
+		Then("enter Goat Sheep");
+		Assert.Equal("Attack1_Animation", anim.playing);
+		Then("axis Vertical 1", "wait 0.05");
+		Assert.Equal("Attack1_Animation", anim.playing);
+	}
 }
