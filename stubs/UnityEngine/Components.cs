@@ -46,9 +46,7 @@ namespace UnityEngine
 		bool m_Enabled = true;
 		public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
 		public bool isTrigger;
-		public Rigidbody attachedRigidbody { get { return GetComponent<Rigidbody>(); } }
 	}
-	public class BoxCollider : Collider { }
 
 	public class Collision
 	{
@@ -57,8 +55,6 @@ namespace UnityEngine
 		public Collider collider { get { return m_Collider; } }
 		public GameObject gameObject { get { return m_Collider.gameObject; } }
 		public Transform transform { get { return m_Collider.transform; } }
-		public Rigidbody rigidbody { get { return m_Collider.GetComponent<Rigidbody>(); } }
-		public Vector3 relativeVelocity { get { return Vector3.zero; } }
 	}
 
 	public class AnimationState
@@ -97,35 +93,23 @@ namespace UnityEngine
 		public void Stop() { playing = null; }
 		public bool isPlaying { get { return playing != null; } }
 		public bool IsPlaying(string name) { return playing == name; }
-		public void AddClip(AnimationClip c, string name) { clips = clips.Append(c).ToArray(); }
 	}
 
-	public class RuntimeAnimatorController : Object { }
-	/// <summary>Animator: keeps the parameters and the state last played.</summary>
+	/// <summary>Animator: keeps the parameters the scripts set.</summary>
 	public class Animator : Behaviour
 	{
 		public readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
-		public string playing { get; private set; }
-		public float speed = 1f;
 		public void SetInteger(string name, int value) { parameters[name] = value; }
 		public int GetInteger(string name) { return parameters.TryGetValue(name, out object v) ? (int)v : 0; }
-		public void SetBool(string name, bool value) { parameters[name] = value; }
-		public void SetFloat(string name, float value) { parameters[name] = value; }
-		public void SetTrigger(string name) { parameters[name] = true; }
-		public void Play(string state) { playing = state; }
 	}
 
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1f;
-		public bool loop;
-		public bool mute;
-		public bool playOnAwake = true;
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = true; Engine.Print("[sound] " + (clip ? clip.name : name)); }
 		public void Stop() { isPlaying = false; }
-		public void Pause() { isPlaying = false; }
 		public void PlayOneShot(AudioClip c) { Engine.Print("[sound] " + (c ? c.name : name)); }
 		public void PlayOneShot(AudioClip c, float volumeScale) { PlayOneShot(c); }
 	}
@@ -134,7 +118,6 @@ namespace UnityEngine
 	{
 		public float intensity = 1f;
 		public Color color = Color.white;
-		public float range = 10f;
 		public Texture cookie;
 	}
 
@@ -143,9 +126,7 @@ namespace UnityEngine
 		bool m_Enabled = true;
 		public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
 		public Material material = new Material();
-		public Material sharedMaterial { get { return material; } set { material = value; } }
 	}
-	public class MeshRenderer : Renderer { }
 	public class SpriteRenderer : Renderer { public Sprite sprite; public Color color = Color.white; }
 
 	public class ParticleSystem : Component
@@ -194,7 +175,5 @@ namespace UnityEngine
 		public string text = "";
 		public Color color = Color.white;
 		public int fontSize;
-		public Font font;
-		public Material material = new Material();
 	}
 }

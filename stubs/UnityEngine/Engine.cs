@@ -10,7 +10,7 @@ namespace UnityEngine
 {
 	public static class Engine
 	{
-		internal class Timer { public float at; public float repeat; public MonoBehaviour owner; public string method; public Action action; }
+		internal class Timer { public float at; public MonoBehaviour owner; public Action action; }
 
 		internal static readonly List<GameObject> s_Objects = new List<GameObject>();
 		internal static readonly List<Object> s_DestroyQueue = new List<Object>();
@@ -215,7 +215,7 @@ namespace UnityEngine
 			{
 				Timer due = s_Timers.Where(t => t.at <= Time.time + 1e-5f).OrderBy(t => t.at).FirstOrDefault();
 				if (due == null) return;
-				if (due.repeat > 0f) due.at += due.repeat; else s_Timers.Remove(due);
+				s_Timers.Remove(due);
 				if (due.owner is null || !due.owner.m_Destroyed) due.action();
 			}
 		}

@@ -108,7 +108,6 @@ namespace UnityEngine
 			return null;
 		}
 		public T[] GetComponents<T>() { return m_Components.Where(c => c is T && !c.m_Destroyed).Cast<T>().ToArray(); }
-		public T GetComponentInChildren<T>() { return GetComponentsInChildren<T>().FirstOrDefault(); }
 		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive)
 		{
@@ -146,8 +145,6 @@ namespace UnityEngine
 			}
 			return Engine.s_Objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy && !g.m_Destroyed);
 		}
-		public static GameObject FindWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
 			return Engine.s_Objects.Where(g => g.tag == tag && g.activeInHierarchy && !g.m_Destroyed).ToArray();
@@ -169,7 +166,6 @@ namespace UnityEngine
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
 		public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() { return m_GameObject.GetComponentsInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentsInChildren<T>(includeInactive); }
 		public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
@@ -211,17 +207,8 @@ namespace UnityEngine
 
 		public void Invoke(string methodName, float time)
 		{
-			Engine.s_Timers.Add(new Engine.Timer { at = Time.time + time, owner = this, method = methodName, action = () => Engine.Call(this, methodName, null) });
+			Engine.s_Timers.Add(new Engine.Timer { at = Time.time + time, owner = this, action = () => Engine.Call(this, methodName, null) });
 		}
-		public void InvokeRepeating(string methodName, float time, float repeatRate)
-		{
-			Engine.Timer timer = new Engine.Timer { at = Time.time + time, owner = this, method = methodName, repeat = repeatRate };
-			timer.action = () => Engine.Call(this, methodName, null);
-			Engine.s_Timers.Add(timer);
-		}
-		public bool IsInvoking(string methodName) { return Engine.s_Timers.Any(t => t.owner == this && t.method == methodName); }
-		public void CancelInvoke() { Engine.s_Timers.RemoveAll(t => t.owner == this); }
-		public void CancelInvoke(string methodName) { Engine.s_Timers.RemoveAll(t => t.owner == this && t.method == methodName); }
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return StartCoroutine(routine, null); }
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
@@ -317,7 +304,6 @@ namespace UnityEngine
 			return new Vector3(s.x == 0 ? 0 : local.x / s.x, s.y == 0 ? 0 : local.y / s.y, s.z == 0 ? 0 : local.z / s.z);
 		}
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 
 		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
 		public void Translate(Vector3 translation, Space relativeTo)

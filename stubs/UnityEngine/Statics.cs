@@ -64,15 +64,11 @@ namespace UnityEngine
 		public static int GetInt(string key) { return GetInt(key, 0); }
 		public static int GetInt(string key, int defaultValue) { return s_Values.TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
 		public static void SetInt(string key, int value) { s_Values[key] = value; }
-		public static float GetFloat(string key) { return s_Values.TryGetValue(key, out object v) && v is float f ? f : 0f; }
-		public static void SetFloat(string key, float value) { s_Values[key] = value; }
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue) { return s_Values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
 		public static void SetString(string key, string value) { s_Values[key] = value; }
 		public static bool HasKey(string key) { return s_Values.ContainsKey(key); }
-		public static void DeleteKey(string key) { s_Values.Remove(key); }
 		public static void DeleteAll() { s_Values.Clear(); }
-		public static void Save() { }
 	}
 
 	public static class Application
@@ -82,13 +78,11 @@ namespace UnityEngine
 		public static void LoadLevel(string name) { Engine.LoadScene(name); }
 		public static void OpenURL(string url) { Engine.Print("[url] " + url); }
 		public static float GetStreamProgressForLevel(string levelName) { return Engine.HasScene(levelName) ? 1f : 0f; }
-		public static void Quit() { Engine.Print("[quit]"); }
 	}
 
 	public static class Debug
 	{
 		public static void Log(object message) { Engine.Print("[log] " + message); }
-		public static void LogError(object message) { Engine.Print("[log] " + message); }
 	}
 
 	public static class Resources
@@ -117,12 +111,7 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) { m_Seconds = seconds; }
 	}
 
-	public class GUIStyleState { public Color textColor; }
-	public class GUIStyle
-	{
-		public int fontSize;
-		public GUIStyleState normal = new GUIStyleState();
-	}
+	public class GUIStyle { public int fontSize; }
 	public class GUISkin : Object { public GUIStyle label = new GUIStyle(); }
 
 	/// <summary>Immediate-mode GUI: draws nothing, keeps the values the scripts set.</summary>
@@ -143,5 +132,4 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Field)] public sealed class SpaceAttribute : Attribute { public SpaceAttribute() { } public SpaceAttribute(float height) { } }
 	[AttributeUsage(AttributeTargets.Field)] public sealed class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
 	[AttributeUsage(AttributeTargets.Class)] public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
-	[AttributeUsage(AttributeTargets.Class)] public sealed class RequireComponent : Attribute { public RequireComponent(Type type) { } }
 }
