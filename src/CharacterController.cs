@@ -260,6 +260,8 @@ public class CharacterController : MonoBehaviour {
 	void moveForward () {
 		mf_RotateSpeed = 10.0f;
 		mb_ForwardMovement = true;
+		if (!GameplayManager.Instance.IsTutorialComplete() && GameManager.Instance.tCount == 2)
+			GameManager.Instance.tCount = 3;
 
 		GlobalVariables.g_bIsMoveBack = true;
 		// While attacking, the forward flag is set but the goat does not move.
@@ -342,6 +344,8 @@ public class CharacterController : MonoBehaviour {
 		if (mb_Jumping)
 			return;
 		mb_IsAttack = true;
+		if (!GameplayManager.Instance.IsTutorialComplete() && GameManager.Instance.tCount == 3)
+			GameManager.Instance.tCount = 4;
 		m_Animation.CrossFade (Attack1_Animation.name);
 		m_Animation [Attack1_Animation.name].speed = mf_Attack1_AnimationSpeed;
 		StartCoroutine ("disableAttack", 0.1f);
@@ -360,6 +364,8 @@ public class CharacterController : MonoBehaviour {
 		if (mb_Jumping || mb_BackwardMovement)
 			return;
 		mb_Jumping = true;
+		if (!GameplayManager.Instance.IsTutorialComplete() && GameManager.Instance.tCount == 5)
+			PlayerPrefs.SetInt ("tutorialIndex", 1);
 		GetComponent<Rigidbody> ().AddForce (mf_Jumpforce * Vector3.up, ForceMode.Impulse);
 		StartCoroutine ("ResetJump", 0.5f);
 	}

@@ -18,6 +18,7 @@ public class GameplayManager : MonoBehaviour {
 	[SerializeField] GameObject mg_ParticleForCarEnbling;
 	[SerializeField] GameObject mg_PausePage;
 	[SerializeField] GameObject mg_TimeUpPage;
+	[SerializeField] GameObject mg_LevelCompletePage;
 	
 	bool m_bIsLoadingPage = true;
 	int m_iTotalAchievements = 10;
@@ -59,6 +60,9 @@ public class GameplayManager : MonoBehaviour {
 	{
 		// Applies the starting view, camera 1, since mi_CameraID starts at 1.
 		ChangeCamera();//by default changeCam would be executed at runtime on scene load.
+		if( !IsTutorialComplete() ){
+			GameManager.Instance.tCount = 0;
+		}
 		
 		if( GlobalVariables.mGameTheme == eGAME_THEME.CITY ){
 			PlayerPrefs.SetInt( "CityTheme", 1 );
@@ -103,8 +107,17 @@ public class GameplayManager : MonoBehaviour {
 		if(mGameState == eGAME_STATE.PlayState && Input.GetKeyDown(KeyCode.Escape)){
 			_sButtonClickTag = "PauseButton";
 		}
+		if(GlobalVariables.mGamePlayMode == eGAMEPLAY_MODE.TIMETRAIL && mGameState == eGAME_STATE.PlayState){
+			TaskHandler.Instance.mTime[TaskHandler.Instance.currentTaskIndex] -= Time.deltaTime;
+			if(TaskHandler.Instance.mTime[TaskHandler.Instance.currentTaskIndex] <= 0){
+				mGameState = eGAME_STATE.GameOverState;
+			}
+		}
 		if(mGameState == eGAME_STATE.GameOverState && !mg_TimeUpPage.activeSelf){
 			mg_TimeUpPage.SetActive(true);
+		}
+		if(mGameState == eGAME_STATE.GameWinState && !mg_LevelCompletePage.activeSelf){
+			mg_LevelCompletePage.SetActive(true);
 		}
 		
 		// The pages hand their taps over through _sButtonClickTag; each is acted on once.
@@ -203,6 +216,17 @@ public class GameplayManager : MonoBehaviour {
 	
 	public void onObjectCollided(eOBJECT_TYPE _objType, Vector3 pos){
 		
+		TaskHandler _task = TaskHandler.Instance;
+		switch(_objType){
+		case eOBJECT_TYPE.FRUIT_SHOP: _task.mtFrist++; break;
+		case eOBJECT_TYPE.CART: _task.mtSecond++; break;
+		case eOBJECT_TYPE.BANANA_TREE: _task.mtThird++; break;
+		case eOBJECT_TYPE.SUNFLOWER: _task.mtFourth++; break;
+		}
+		if(mGameState == eGAME_STATE.PlayState && _task.mtFrist >= _task.task1 && _task.mtSecond >= _task.task2
+			&& _task.mtThird >= _task.task3 && _task.mtFourth >= _task.task4){
+			mGameState = eGAME_STATE.GameWinState;
+		}
 		if(!_3DScoringText){
 			return;
 		}

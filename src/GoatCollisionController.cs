@@ -505,6 +505,10 @@ public class GoatCollisionController : MonoBehaviour
 		{
 			GetComponent<CharacterController>().Attack1();
 		}
+		if(_col.gameObject.name.StartsWith("ENV"))
+		{
+			EnvironmentController.Instance.SetToActiveDeactive(_col.gameObject.name);
+		}
 	}
 
 	void	CityThemeCollisionHandler(Collision _col)

@@ -706,6 +706,7 @@ public class GoatMenuHandler : MonoBehaviour
 			mg_MenuButtonsHandler.SetActive(true);
 			break;
 		case "ThemeSelectionBackButton":
+			MenuPageCameraScript.mInstance.rotateCameraBasedOnButtonClick(Vector3.zero, eCURRENTPAGE.Theme);
 			mCurrentPage = eCURRENTPAGE.Theme;
 			mg_ThemeSelectionHandler.SetActive(true);
 			break;

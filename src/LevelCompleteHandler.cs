@@ -77,6 +77,7 @@ public class LevelCompleteHandler : MonoBehaviour {
 	void DefaultSetting()
 	{
 		currentScore = PlayerPrefs.GetInt(GlobalVariables.g_sCurrentScore);
+		totalPointsScored = currentScore;
 		Debug.Log("111TotalScore >>"+totalPointsScored);
 
 		SetToNextTask();
@@ -85,8 +86,8 @@ public class LevelCompleteHandler : MonoBehaviour {
 
 		lc_TotalScoreDisplay.GetComponent<GUIText>().text = totalPointsScored.ToString();
 
-		// Saved total plus totalPointsScored minus currentScore. For example, 5000 + 800 − 300 =
-		// 5500. It is written back on every enable.
+		// Saved total plus totalPointsScored minus currentScore: play has already added the
+		// session's points to the saved total, so it keeps them. It is written back on every enable.
 		int totalPoints = PlayerPrefs.GetInt(GlobalVariables.g_sTotalPointsScored) + totalPointsScored -currentScore;
 		PlayerPrefs.SetInt(GlobalVariables.g_sTotalPointsScored,totalPoints);
 

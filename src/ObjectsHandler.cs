@@ -262,10 +262,9 @@ public class ObjectsHandler : MonoBehaviour
 
         GameObject instantiateObj = getPrefabToInstanciate(_Obj.mObjectType);
 
-        // A type with no prefab returns here without dequeuing, so this entry stays at the head
-        // and stops later rebuilds.
+        // A type with no prefab is dequeued without a rebuild, so it does not stop later ones.
         if (instantiateObj == null)
-        { return; }
+        { mc_ObjectsToBeCreated.RemoveAt(0); return; }
         // It is spawned with identity rotation and the stored Euler angles are applied after, so
         // the saved angles are used exactly as recorded.
         GameObject obj = Instantiate(instantiateObj, _Obj.mv_ObjectPos, Quaternion.identity) as GameObject;
@@ -338,6 +337,11 @@ public class ObjectsHandler : MonoBehaviour
                     obj = mp_RedFlower;
                     break;
                 }
+            case eOBJECT_TYPE.CABBAGE:
+                {
+                    obj = mp_Cabbage;
+                    break;
+                }
             case eOBJECT_TYPE.SUNFLOWER:
                 {
                     obj = mp_SunFlower;
@@ -402,6 +406,11 @@ public class ObjectsHandler : MonoBehaviour
             case eOBJECT_TYPE.CITY_BICYCLE:
                 {
                     obj = mp_CITY_BiCycle;
+                    break;
+                }
+            case eOBJECT_TYPE.CITY_PAPERBOX:
+                {
+                    obj = mp_CITY_PaperBox;
                     break;
                 }
             case eOBJECT_TYPE.CITY_DUSTBIN:

@@ -42,6 +42,14 @@ public class PausePageHandler : MonoBehaviour
 			// The back key only records the close tag here. No animation starts in this class.
 			GameplayManager.Instance._sButtonClickTag = "PauseCloseButton";
 		}
+
+		if(Input.GetMouseButtonDown(0) && mg_Close.GetComponent<GUITexture>().GetScreenRect().Contains(Input.mousePosition))
+		{
+			if(!mg_Close.GetComponent<ButtonScalingAnimation>())
+				mg_Close.AddComponent<ButtonScalingAnimation>();
+			mg_Close.GetComponent<ButtonScalingAnimation>().OnButtonClick();
+			GameplayManager.Instance._sButtonClickTag = "PauseCloseButton";
+		}
 	
 	}
 

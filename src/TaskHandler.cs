@@ -116,6 +116,10 @@ public class TaskHandler : MonoBehaviour
         // The total goal is the sum of the four goal counts for that set; an index past any
         // array's end throws.
         totalTask = mFrist[_cIndex] + mSecond[_cIndex] + mThird[_cIndex] + mFourth[_cIndex];
+        task1 = mFrist[_cIndex];
+        task2 = mSecond[_cIndex];
+        task3 = mThird[_cIndex];
+        task4 = mFourth[_cIndex];
     }
 
     

@@ -73,6 +73,31 @@ public class TimeUpHandler : MonoBehaviour {
 				GameplayManager.Instance._sButtonClickTag = "RetryButton";
 			}
 		}
+
+		if(Input.GetMouseButtonDown(0))
+		{
+			InputHandler(Input.mousePosition);
+		}
+	}
+
+	void InputHandler(Vector2 position)
+	{
+		if (mg_Retry.GetComponent<GUITexture>().GetScreenRect().Contains(position))
+		{
+			OnButtonClick(mg_Retry);
+			GameplayManager.Instance._sButtonClickTag = "RetryButton";
+		}
+		if (mg_Home.GetComponent<GUITexture>().GetScreenRect().Contains(position))
+		{
+			OnButtonClick(mg_Home);
+			GameplayManager.Instance._sButtonClickTag = "GamePlayHome";
+		}
+	}
+	void OnButtonClick(GameObject btnClick)
+	{
+		if(!btnClick.GetComponent<ButtonScalingAnimation>())
+			btnClick.AddComponent<ButtonScalingAnimation>();
+		btnClick.GetComponent<ButtonScalingAnimation>().OnButtonClick();
 	}
 
 	void OnEnable()

@@ -157,11 +157,10 @@ public static class Scenes
 		Add<SoundHandler>(Obj("SoundHandler"));
 		Add<TaskHandler>(Obj("TaskHandler"),
 			"mTime", new float[] { 60, 60, 60, 60, 60, 60, 60, 60, 60 },
-			"mFrist", new[] { 1, 2, 2, 3, 3, 4, 4, 5, 5 },
-			"mSecond", new[] { 1, 1, 2, 2, 3, 3, 4, 4, 5 },
-			"mThird", new[] { 0, 1, 1, 2, 2, 3, 3, 4, 4 },
-			"mFourth", new[] { 0, 0, 1, 1, 2, 2, 3, 3, 4 },
-			"task1", 1, "task2", 1, "task3", 1);
+			"mFrist", new[] { 1, 1, 1, 1, 1, 1, 1, 1, 1 },
+			"mSecond", new[] { 1, 1, 1, 1, 1, 1, 1, 1, 1 },
+			"mThird", new[] { 0, 1, 1, 1, 1, 1, 1, 1, 1 },
+			"mFourth", new[] { 0, 0, 1, 1, 1, 1, 1, 1, 1 });
 
 		// The goat, with what its scripts find by name.
 		GameObject goat = Obj("Goat", tag: "Player");
@@ -189,13 +188,15 @@ public static class Scenes
 		GameObject manager = Obj("GameplayManager");
 		Gui = true;
 		GuiObj("Jump Button", null, 0.85f, 0.1f);
-		var task = Add<TaskPage>(Obj("TaskPage"), "g_Btn_ok", GuiObj("g_Btn_ok", null, 0.45f, 0.2f));
+		var task = Add<TaskPage>(Obj("TaskPage"), "g_Btn_ok", GuiObj("g_Btn_ok", null, 0.8f, 0.3f));
 		GetObj(task, "g_Btn_ok").AddComponent<Animation>();
 		GameObject panel = Obj("TaskInGamePage", at: new Vector3(0.3f, 0.99f, 0));
 		GuiObj("g_Btn_Arrow", panel, 0.3f, 0.89f);
 		Add<TaskInGamePage>(panel, "g_Btn_Arrow", GameObject.Find("g_Btn_Arrow"), "g_Arrow", new[] { new Texture2D { name = "ArrowDown" }, new Texture2D { name = "ArrowUp" } });
-		var pause = Add<PausePageHandler>(Obj("PausePage", active: false));
-		Add<LevelCompleteHandler>(Obj("LevelCompletePage", active: false));
+		GameObject pausePage = Obj("PausePage", active: false);
+		var pause = Add<PausePageHandler>(pausePage, "mg_Retry", GuiObj("mg_Retry", pausePage, 0.25f, 0.5f), "mg_Home", GuiObj("mg_Home", pausePage, 0.4f, 0.5f),
+			"mg_Sound", GuiObj("mg_Sound", pausePage, 0.55f, 0.5f), "mg_MG", GuiObj("mg_MG", pausePage, 0.4f, 0.35f), "mg_Close", GuiObj("mg_Close", pausePage, 0.8f, 0.75f));
+		var complete = Add<LevelCompleteHandler>(Obj("LevelCompletePage", active: false));
 		var timeUp = Add<TimeUpHandler>(Obj("TimeUpPage", active: false));
 		Add<ClickEventHandler>(Obj("ClickEventHandler"));
 		Add<GUISizeHandler>(GuiObj("GUISizeHandler", null, 0.0f, 0.9f));
@@ -204,12 +205,12 @@ public static class Scenes
 		GameObject scoreText = Prefab("3DScoringText");
 		scoreText.AddComponent<Renderer>();
 		Add<GameplayManager>(manager, "_3DScoringText", scoreText, "CameraObjScript", cam.GetComponent<SmooothCamera>(),
-			"mg_PausePage", pause.gameObject, "mg_TimeUpPage", timeUp.gameObject);
+			"mg_PausePage", pause.gameObject, "mg_TimeUpPage", timeUp.gameObject, "mg_LevelCompletePage", complete.gameObject);
 
 		// The world: eight streamed chunks, props to smash, animals, people and cars.
 		GameObject world = Obj("World");
 		var chunks = new GameObject[8];
-		for (int i = 0; i < 8; i++) chunks[i] = Obj("ENV" + i, world);
+		for (int i = 0; i < 8; i++) (chunks[i] = Obj("ENV" + i, world)).AddComponent<Collider>().isTrigger = true;
 		Add<EnvironmentController>(Obj("EnvironmentController"), "ENV_Sets", chunks);
 		var handler = Add<ObjectsHandler>(Obj("ObjectsHandler"));
 		foreach (var f in typeof(ObjectsHandler).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
@@ -224,6 +225,7 @@ public static class Scenes
 		Prop("Fence", "Fence", eOBJECT_TYPE.FENCE, new Vector3(8, 0, 0));
 		Prop("Barrel", "Barrel", eOBJECT_TYPE.BARREL, new Vector3(-8, 0, 0));
 		Prop("RedFlower", "RedFlower", eOBJECT_TYPE.REDFLOWER, new Vector3(-8, 0, 8));
+		Prop("Cabbage", "Cabbage", eOBJECT_TYPE.CABBAGE, new Vector3(8, 0, -8));
 		if (city) Prop("MailBox", "MailBox", eOBJECT_TYPE.CITY_MAILBOX, new Vector3(10, 0, 10));
 		Obj("Lake", tag: "Water", at: new Vector3(30, 0, 30)).AddComponent<Collider>().isTrigger = true;
 		Obj("Cliff", tag: "LevelFailTrigger", at: new Vector3(-30, 0, 30)).AddComponent<Collider>().isTrigger = true;
@@ -314,7 +316,7 @@ public static class Scenes
 	static void Jungle()
 	{
 		MainCamera(Vector3.zero);
-		Add<TaskHandler>(Obj("TaskHandler"), "task4", 1);
+		Add<TaskHandler>(Obj("TaskHandler"), "mFourth", Enumerable.Repeat(1, 9).ToArray());
 		foreach (string animal in new[] { "9_Cow", "6_Stag", "13_ZEBRA" }) Obj(animal, tag: "Character");
 		Add<hippoScript>(Obj("HIPPOPOTAMUS", tag: "Character"));
 		Add<ArrowScript>(Obj("Arrow"));

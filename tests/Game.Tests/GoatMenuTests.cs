@@ -200,8 +200,9 @@ public class GoatMenuTests
 		Assert.True(Active("MenuButtonsHandler"));
 		Then("wait 1", "click mg_PlayButton", "wait 3", "click ThemeStoreButton", "wait 3");
 		Assert.True(Active("StorePageHandler"));
-		Then("key Escape", "wait 3");
+		Then("key Escape", "wait 4");
 		Assert.True(Active("ThemeSelectionHandler"));
+		Assert.Equal(new Vector3(5, 2, -10), Camera.main.transform.position);
 		Then("click mg_VillageThemeBtn", "wait 2", "click mg_TimeTrailBtn", "wait 3", "click GoatStoreButton", "wait 3");
 		Assert.True(Active("StorePageHandler"));
 		Then("key Escape", "wait 3");

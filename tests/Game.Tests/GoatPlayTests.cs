@@ -127,6 +127,21 @@ public class GoatPlayTests
 	}
 
 	[Fact]
+	public void TheTutorialGoesThroughViewsWalkAttackAndTaskPanelToTheFirstJump()
+	{
+		ToLevel();
+		Then("click g_Btn_ok", "axis Vertical 0.3", "wait 0.1", "axis Vertical 0", "enter Goat Sheep");
+		Assert.Equal(1, GameManager.Instance.tCount);
+		Then("call GameplayManager.Changecam", "call GameplayManager.Changecam", "call GameplayManager.Changecam", "axis Vertical 0.3", "wait 0.1", "axis Vertical 0");
+		Assert.Equal(3, GameManager.Instance.tCount);
+		Then("enter Goat Sheep");
+		Assert.Equal(4, GameManager.Instance.tCount);
+		Then("click g_Btn_Arrow", "wait 1", "click g_Btn_Arrow", "wait 1", "button Jump");
+		Assert.True(Manager.IsTutorialComplete());
+		Assert.Equal(500f, Find("Goat").GetComponent<Rigidbody>().velocity.y);
+	}
+
+	[Fact]
 	public void ChangecamCyclesThreeViewsAndWrappingInTheTutorialSetsStepTwo()
 	{
 		ToLevel();
@@ -181,16 +196,18 @@ public class GoatPlayTests
 	}
 
 	[Fact]
-	public void AHitPropIsRemovedFarFromTheGoatAndRebuiltAtItsHome()
+	public void HitPropsAreRemovedFarFromTheGoatAndRebuiltAtHomeWhileACoinBoxIsOnlyRemoved()
 	{
 		ToLevel();
-		Vector3 home = Find("Cart").transform.position;
-		Then("hit Goat CartPiece1", "wait 0.1");
-		Find("Goat").transform.position = home + new Vector3(0, 0, -40);
-		Camera.main.transform.position = home + new Vector3(0, 0, -40);
+		Then("hit Goat CoinBoxPiece1", "hit Goat CabbagePiece1", "hit Goat CartPiece1", "wait 0.1");
+		Find("Goat").transform.position = new Vector3(0, 0, -60);
+		Camera.main.transform.position = new Vector3(0, 0, -60);
 		Camera.main.transform.rotation = Quaternion.Euler(0, 180, 0);
 		Then("wait 0.5");
 		Assert.DoesNotContain(Engine.Objects, g => g.name == "Cart" && g.GetComponent<ObjectID>().mb_ISCollided);
+		Assert.False(Find("CoinBox"));
+		Assert.Equal(new Vector3(8, 0, -8), Find("mp_Cabbage(Clone)").transform.position);
+		Assert.True(Find("mp_Cart(Clone)"));
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -307,7 +324,7 @@ public class GoatPlayTests
 	{
 		ToLevel("mg_VillageThemeBtn", "mg_TimeTrailBtn", "pref taskIndex 3", "pref Rating_Counter 4");
 		Manager.mGameState = eGAME_STATE.GameWinState;
-		Then("open LevelCompletePage", "wait 3");
+		Then("wait 3");
 		Assert.Equal(5, PlayerPrefs.GetInt("Rating_Counter"));
 		Assert.Equal(1, PlayerPrefs.GetInt("IsRandomTask"));
 		Assert.False(Active("TaskInGamePage"));
@@ -319,10 +336,60 @@ public class GoatPlayTests
 	}
 
 	[Fact]
+	public void SmashingTheSetsTaskPropsWinsAndTheCompletePageKeepsTheTotalAndItsNextRetries()
+	{
+		ToLevel();
+		Then("hit Goat Person", "hit Goat FruitShopPiece1", "hit Goat SunflowerPiece1");
+		Assert.Equal(eGAME_STATE.PlayState, Manager.mGameState);
+		Then("hit Goat CartPiece1", "wait 3");
+		Assert.Equal(eGAME_STATE.GameWinState, Manager.mGameState);
+		Assert.True(Active("LevelCompletePage"));
+		Assert.Equal("20", Find("lc_TotalScoreDisplay").GetComponent<GUIText>().text);
+		Assert.Equal(10020, PlayerPrefs.GetInt(GlobalVariables.g_sTotalPointsScored));
+		Then("click lc_Next", "wait 4");
+		Assert.True(Active("ThemeSelectionHandler"));
+		Assert.Equal(1, PlayerPrefs.GetInt("taskIndex"));
+	}
+
+	[Fact]
+	public void TheTimeTrialClockStopsWhilePausedAndItsEndOpensTheTimeUpPage()
+	{
+		ToLevel();
+		Then("wait 25", "key Escape", "wait 40", "click PausePage/mg_Close", "wait 0.5");
+		Assert.Equal(eGAME_STATE.PlayState, Manager.mGameState);
+		Assert.False(Active("PausePage"));
+		Then("wait 36");
+		Assert.Equal(eGAME_STATE.GameOverState, Manager.mGameState);
+		Assert.True(Active("TimeUpPage"));
+	}
+
+	[Fact]
+	public void TimeUpRetryByTapLeadsToANewLevelWhoseTutorialStartsAtStepZero()
+	{
+		ToLevel();
+		GameManager.Instance.tCount = 3;
+		Then("enter Goat Cliff", "wait 3", "click TimeUpPage/mg_Retry", "wait 4");
+		Assert.True(Active("ThemeSelectionHandler"));
+		Then("click mg_VillageThemeBtn", "wait 2", "click mg_TimeTrailBtn", "wait 3", "tap 640 400", "wait 3.5");
+		Assert.Equal(0, GameManager.Instance.tCount);
+		Then("click g_Btn_ok");
+		Assert.False(Active("TaskPage"));
+	}
+
+	[Fact]
+	public void TimeUpHomeByTapGoesToTheMenu()
+	{
+		ToLevel();
+		Then("enter Goat Cliff", "wait 3", "click TimeUpPage/mg_Home", "wait 4");
+		Assert.Equal("GoatSelectionScene", Application.loadedLevelName);
+		Assert.False(GoatMenuHandler.isRetryPress);
+	}
+
+	[Fact]
 	public void EnvironmentKeepsAChunkAndItsTwoLoopNeighboursActive()
 	{
 		ToLevel();
-		Then("call EnvironmentController.SetToActiveDeactive ENV4");
+		Then("enter Goat ENV4");
 		var active = Enumerable.Range(0, 8).Where(i => Active("ENV" + i)).ToArray();
 		Assert.Equal(new[] { 2, 4, 7 }, active);
 	}
@@ -392,9 +459,8 @@ public class GoatPlayTests
 		Engine.StartScene("Jungle_Theme");
 		Then("wait 2.1");
 		Assert.True(Find("HIPPOPOTAMUS"));
-		TaskHandler.Instance.task1 = 1;
 		Engine.StartScene("Jungle_Theme");
-		TaskHandler.Instance.task1 = 1;
+		TaskHandler.Instance.mFrist[0] = 1;
 		Then("wait 2.1");
 		Assert.False(Find("HIPPOPOTAMUS"));
 	}
