@@ -513,9 +513,9 @@ public class GoatCollisionController : MonoBehaviour
 
 	void	CityThemeCollisionHandler(Collision _col)
 	{
-		// Untagged, static and ground surfaces are ignored, so running across terrain breaks
-		// nothing.
-		if(_col.gameObject.tag=="Untagged"||_col.gameObject.tag == "Static" || _col.gameObject.tag =="ground")
+		// Untagged, static and ground surfaces and the drivable car are ignored, so running across
+		// terrain breaks nothing.
+		if(_col.gameObject.tag=="Untagged"||_col.gameObject.tag == "Static" || _col.gameObject.tag =="ground" || _col.gameObject.tag =="Vehicles")
 		{
 			return;
 		}

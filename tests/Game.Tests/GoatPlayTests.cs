@@ -284,6 +284,14 @@ public class GoatPlayTests
 	}
 
 	[Fact]
+	public void InTheCityTheGoatRunningIntoTheParkedCarBreaksNothing()
+	{
+		ToLevel("mg_CityThemeBtn");
+		var lines = Then("hit Goat Car");
+		Assert.False(lines.Saw("[error]"));
+	}
+
+	[Fact]
 	public void InTheCityTheCarHitsAnAICarForTwentyFivePoints()
 	{
 		ToLevel("mg_CityThemeBtn");
