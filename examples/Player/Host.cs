@@ -45,7 +45,8 @@ public static class Host
 		string line;
 		while ((line = input.ReadLine()) != null)
 		{
-			line = line.Trim();
+			int comment = line.IndexOf(" #");
+			line = (comment >= 0 ? line.Substring(0, comment) : line).Trim();
 			if (line.Length == 0 || line.StartsWith("#")) continue;
 			if (line == "quit") break;
 			Execute(line);
@@ -98,8 +99,11 @@ public static class Host
 				break;
 			case "enter":
 				if ((a = Named(words[1])) == null || (b = Named(words[2])) == null) break;
-				a.SendMessage("OnTriggerEnter", Collider(b));
-				b.SendMessage("OnTriggerEnter", Collider(a));
+				if (Collider(a).enabled && Collider(b).enabled)
+				{
+					a.SendMessage("OnTriggerEnter", Collider(b));
+					b.SendMessage("OnTriggerEnter", Collider(a));
+				}
 				Engine.Frame();
 				break;
 			case "open": if ((a = Engine.Objects.FirstOrDefault(g => g.name == rest)) != null) a.SetActive(true); else Engine.Print("[host] no object named " + rest); break;
@@ -121,8 +125,10 @@ public static class Host
 
 	static Collider Collider(GameObject go) { return go.GetComponent<Collider>() ?? go.AddComponent<Collider>(); }
 
+	/// <summary>A disabled collider touches nothing, so neither side hears of it.</summary>
 	static void Collide(GameObject a, GameObject b, string message)
 	{
+		if (!Collider(a).enabled || !Collider(b).enabled) return;
 		a.SendMessage(message, new Collision(Collider(b)));
 		b.SendMessage(message, new Collision(Collider(a)));
 	}

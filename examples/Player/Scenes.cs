@@ -230,18 +230,24 @@ public static class Scenes
 		Obj("Lake", tag: "Water", at: new Vector3(30, 0, 30)).AddComponent<Collider>().isTrigger = true;
 		Obj("Cliff", tag: "LevelFailTrigger", at: new Vector3(-30, 0, 30)).AddComponent<Collider>().isTrigger = true;
 
-		GameObject sheep = Obj("Sheep", tag: "EnemySheep", at: new Vector3(3, 0, 3));
-		sheep.AddComponent<Animation>();
-		sheep.AddComponent<Rigidbody>();
-		Obj("SheepSpine", sheep).AddComponent<Rigidbody>();
-		Add<AnimalBackAndForthMovement>(sheep, "speed", 1f, "waypoint", new[] { Obj("SheepPoint1", at: new Vector3(3, 0, 6)).transform, Obj("SheepPoint2", at: new Vector3(3, 0, 3)).transform });
-		Add<SheepController>(sheep, "Sheep_Animtion", sheep.GetComponent<Animation>());
+		// Animals live in the village only: the city's collision handlers take them for props.
+		if (!city)
+		{
+			GameObject sheep = Obj("Sheep", tag: "EnemySheep", at: new Vector3(3, 0, 3));
+			sheep.AddComponent<Animation>();
+			sheep.AddComponent<Rigidbody>();
+			sheep.AddComponent<Collider>();
+			Obj("SheepSpine", sheep).AddComponent<Rigidbody>();
+			Add<AnimalBackAndForthMovement>(sheep, "speed", 1f, "waypoint", new[] { Obj("SheepPoint1", at: new Vector3(3, 0, 6)).transform, Obj("SheepPoint2", at: new Vector3(3, 0, 3)).transform });
+			Add<SheepController>(sheep, "Sheep_Animtion", sheep.GetComponent<Animation>());
 
-		GameObject enemy = Obj("EnemyGoat", tag: "EnemyGoat", at: new Vector3(-3, 0, 3));
-		enemy.AddComponent<Animation>();
-		enemy.AddComponent<Rigidbody>();
-		Obj("EnemyGoatSpine", enemy).AddComponent<Rigidbody>();
-		Add<EnemyGoatCharacter>(enemy, "m_Animtion", enemy.GetComponent<Animation>());
+			GameObject enemy = Obj("EnemyGoat", tag: "EnemyGoat", at: new Vector3(-3, 0, 3));
+			enemy.AddComponent<Animation>();
+			enemy.AddComponent<Rigidbody>();
+			enemy.AddComponent<Collider>();
+			Obj("EnemyGoatSpine", enemy).AddComponent<Rigidbody>();
+			Add<EnemyGoatCharacter>(enemy, "m_Animtion", enemy.GetComponent<Animation>());
+		}
 
 		GameObject person = Obj("Person", tag: "Character", at: new Vector3(2, 0, -3));
 		person.AddComponent<Animator>();
@@ -253,11 +259,13 @@ public static class Scenes
 		Add<RagdollController>(person);
 
 		GameObject aiCar = Obj("AICar", tag: "Car", at: new Vector3(0, 0, 20));
+		aiCar.AddComponent<Collider>();
 		Add<hoMove>(aiCar, "waypoints", new[] { Obj("CarPoint1", at: new Vector3(0, 0, 30)).transform, Obj("CarPoint2", at: new Vector3(0, 0, 20)).transform });
 		Add<CarAIMovementController>(aiCar);
 
 		GameObject car = Obj("Car", tag: "Vehicles", at: new Vector3(-10, 0, -10));
 		car.AddComponent<Rigidbody>();
+		car.AddComponent<Collider>();
 		car.AddComponent<CarController>();
 		Add<CarUserControl>(car);
 		Add<CarCollisionHandler>(car);
@@ -382,7 +390,8 @@ public static class Scenes
 		for (int i = 0; i < 15; i++) { fields.Add("level" + (i + 1)); fields.Add(cards[i]); }
 		Add<levellocksnew>(canvas, fields.ToArray());
 		Add<Btnprevnext>(canvas, fields.ToArray());
-		Add<SwipeManager>(Obj("SwipeManager"), "obj", Array.ConvertAll(cards, c => c.transform));
+		GameObject swipe = Obj("SwipeManager");
+		Add<SwipeManager>(swipe, "obj", Enumerable.Range(1, 15).Select(i => Obj("card" + i, swipe).transform).ToArray());
 	}
 
 	static void MainLevel()
@@ -456,9 +465,14 @@ public static class Scenes
 		return canvas;
 	}
 
-	static void Win() { Page(typeof(completebtnaction), typeof(completeanim), typeof(LevelCompleteAnim), typeof(winanim)); }
+	static void Win() { Add<completebtnaction>(Obj("completebtnaction", Page(typeof(AllBtnActions), typeof(completeanim), typeof(LevelCompleteAnim), typeof(winanim)))); }
 
-	static void Fail() { Add<failbtns>(Obj("failbtns", Page(typeof(failanim), typeof(LevelFailAnim)))); }
+	static void Fail()
+	{
+		GameObject canvas = Page(typeof(AllBtnActions), typeof(LevelFailAnim));
+		Add<failanim>(Obj("failanim", canvas));
+		Add<failbtns>(Obj("failbtns", canvas));
+	}
 
 	static void Store() { Add<storebtns>(Obj("storebtns", Page(typeof(AllBtnActions), typeof(StoreAnims), typeof(storeanim)))); }
 

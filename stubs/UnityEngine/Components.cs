@@ -108,9 +108,11 @@ namespace UnityEngine
 		public AudioClip clip;
 		public float volume = 1f;
 		public bool isPlaying { get; private set; }
-		public void Play() { isPlaying = true; Engine.Print("[sound] " + (clip ? clip.name : name)); }
+		public void Play() { isPlaying = true; Heard(clip ? clip.name : name); }
 		public void Stop() { isPlaying = false; }
-		public void PlayOneShot(AudioClip c) { Engine.Print("[sound] " + (c ? c.name : name)); }
+		public void PlayOneShot(AudioClip c) { Heard(c ? c.name : name); }
+		/// <summary>A muted listener hears nothing, so nothing is written.</summary>
+		static void Heard(string sound) { if (AudioListener.volume > 0f) Engine.Print("[sound] " + sound); }
 		public void PlayOneShot(AudioClip c, float volumeScale) { PlayOneShot(c); }
 	}
 

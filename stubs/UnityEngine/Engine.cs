@@ -116,7 +116,7 @@ namespace UnityEngine
 		{
 			if (mb.m_Destroyed || !mb.gameObject.activeInHierarchy) return;
 			if (!mb.m_Awoken) { mb.m_Awoken = true; Call(mb, "Awake", null); }
-			if (mb.enabled && !mb.m_Destroyed) { Call(mb, "OnEnable", null); QueueStart(mb); }
+			if (mb.enabled && !mb.m_Destroyed) { mb.m_EnabledFrame = s_Frame; Call(mb, "OnEnable", null); QueueStart(mb); }
 		}
 
 		static void QueueStart(MonoBehaviour mb)
@@ -161,7 +161,7 @@ namespace UnityEngine
 		internal static void EnabledChanged(MonoBehaviour mb, bool enabled)
 		{
 			if (!mb.m_Awoken) return;
-			if (enabled) { Call(mb, "OnEnable", null); QueueStart(mb); }
+			if (enabled) { mb.m_EnabledFrame = s_Frame; Call(mb, "OnEnable", null); QueueStart(mb); }
 			else Call(mb, "OnDisable", null);
 		}
 
@@ -204,7 +204,8 @@ namespace UnityEngine
 			{
 				if (go.m_Destroyed || !go.activeInHierarchy) continue;
 				foreach (Component c in go.m_Components.ToArray())
-					if (c is MonoBehaviour mb && mb.m_Started && mb.enabled && !mb.m_Destroyed && go.activeInHierarchy)
+					if (c is MonoBehaviour mb && mb.m_Started && mb.enabled && !mb.m_Destroyed && go.activeInHierarchy
+						&& !(message == "Update" && mb.m_EnabledFrame == s_Frame))
 						Call(mb, message, null, false);
 			}
 		}

@@ -203,6 +203,8 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool m_Awoken, m_Started, m_StartPending;
+		/// <summary>The frame this script was last enabled in; its Update waits for the next one.</summary>
+		internal int m_EnabledFrame = -1;
 		internal readonly List<Coroutine> m_Coroutines = new List<Coroutine>();
 
 		public void Invoke(string methodName, float time)

@@ -181,11 +181,13 @@ public class BullTests
 		Then("call Canvas.Play", "wait 2.1", "click Bull1", "wait 2.1");
 		SwipeManager swipe = Object.FindObjectOfType<SwipeManager>();
 		Assert.Equal(12, SwipeHandler.SharedInstance.maxValue);
-		float step = Find("level2").transform.position.x - Find("level1").transform.position.x;
+		float step = Find("card2").transform.position.x - Find("card1").transform.position.x;
 		Assert.Equal(115f / 12f, step, 3);
+		Vector3 level1 = Find("level1").transform.position;
 		SwipeHandler.SharedInstance.currentValue = 2;
 		Then("wait 1");
-		Assert.Equal(-2f * 115f / 12f, Find("level1").transform.position.x, 1);
+		Assert.Equal(-2f * 115f / 12f, Find("card1").transform.position.x, 1);
+		Assert.Equal(level1, Find("level1").transform.position);
 	}
 
 	[Fact]
@@ -279,21 +281,42 @@ public class BullTests
 	}
 
 	[Fact]
+	public void AfterAWinNextGoesToLevelSelectionAndAfterAFailRetryReplaysTheLevel()
+	{
+		ToLevel(1);
+		Then("wait 1", "call VehicleSpawner.Okbtn", "wait 1", "hit Player1 Jeep1", "hit Player1 Jeep2", "wait 1.5", "call Canvas.Next");
+		Assert.Equal("LevelSelection", Application.loadedLevelName);
+		Then("call Canvas.Level1", "wait 3.1", "call VehicleSpawner.Okbtn", "wait 1", "hit Player1 Villager1");
+		Assert.Equal("Fail", Application.loadedLevelName);
+		Then("call Canvas.Retry", "wait 2.1");
+		Assert.Equal("MainLevel", Application.loadedLevelName);
+		Assert.Equal(1, PlayerPrefs.GetInt("CurrentLevel"));
+	}
+
+	[Fact]
 	public void WinAndFailPagesRouteTheirButtons()
 	{
 		ToMenu("pref taskIndex 3");
 		Engine.StartScene("Win");
-		Then("call Canvas.Next");
+		Then("call completebtnaction.Next");
 		Assert.Equal("Village_Theme", Application.loadedLevelName);
 		Assert.Equal(1, PlayerPrefs.GetInt("IsRandomTask"));
 		Engine.StartScene("Fail");
-		Then("call Canvas.Retry");
+		Then("call failanim.Retry");
 		Assert.Equal("Fail", Application.loadedLevelName);
 		Then("call failbtns.Retry");
 		Assert.Equal("Village_Theme", Application.loadedLevelName);
 		Engine.StartScene("Fail");
 		Then("call failbtns.Home");
 		Assert.Equal("Menu", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void AMutedGameMakesNoSound()
+	{
+		ToMenu();
+		Then("call Canvas.Musicon", "call Canvas.Play", "wait 2.1", "click Bull1", "wait 2.1", "call Canvas.Level1", "wait 3.1", "call VehicleSpawner.Okbtn", "wait 1");
+		Assert.False(Then("hit Player1 Jeep1", "wait 0.5").Saw("[sound]"));
 	}
 
 	[Fact]

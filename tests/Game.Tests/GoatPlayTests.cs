@@ -227,7 +227,7 @@ public class GoatPlayTests
 	public void APersonBleedsScoresTwentyInPlayAndIsGoneAfterFiveSeconds()
 	{
 		ToLevel();
-		Then("hit Goat Person");
+		Then("hit Goat Person", "hit Goat Person");
 		Assert.False(Find("Person").GetComponent<Animator>().enabled);
 		Assert.True(Find("BloodParticle(Clone)"));
 		Assert.Equal(20, PlayerPrefs.GetInt(GlobalVariables.g_sCurrentScore));
@@ -284,6 +284,16 @@ public class GoatPlayTests
 	}
 
 	[Fact]
+	public void InTheCityTheGoatRunsIntoEverythingSolidWithoutAnError()
+	{
+		ToLevel("mg_CityThemeBtn");
+		var things = Engine.Objects.Where(g => g.tag != "Untagged" && g.name != "Goat" && g.GetComponent<Collider>() && !g.GetComponent<Collider>().isTrigger).ToArray();
+		Assert.Contains(things, g => g.name == "Car");
+		foreach (GameObject thing in things) Then("hit Goat " + thing.name);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
 	public void InTheCityTheGoatRunningIntoTheParkedCarBreaksNothing()
 	{
 		ToLevel("mg_CityThemeBtn");
@@ -310,6 +320,8 @@ public class GoatPlayTests
 		Then("key Escape", "wait 0.5");
 		Assert.Equal(eGAME_STATE.PlayState, Manager.mGameState);
 		Assert.False(Active("PausePage"));
+		Then("key Escape", "wait 1");
+		Assert.True(Active("PausePage"));
 	}
 
 	[Fact]

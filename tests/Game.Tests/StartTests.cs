@@ -33,12 +33,20 @@ public class StartTests
 	}
 
 	[Theory]
-	[InlineData("goat", "Village_Theme", "wait 20", "click mg_PlayButton", "wait 9", "click mg_VillageThemeBtn", "wait 3", "click mg_TimeTrailBtn", "wait 4", "tap 640 400", "wait 4")]
-	[InlineData("bull", "MainLevel", "wait 3", "call Canvas.Play", "wait 3", "click Bull1", "wait 3", "call Canvas.Level1", "wait 3")]
-	public void EachStartReachesPlay(string game, string level, params string[] commands)
+	[InlineData("goat", "A goat session", "Village_Theme")]
+	[InlineData("bull", "A bull session", "Win")]
+	public void TheReadmeSessionsPastedAsWrittenEndWhereTheySay(string game, string title, string end)
 	{
-		Play.Run(game, commands);
-		Assert.Equal(level, Application.loadedLevelName);
+		string dir = System.AppContext.BaseDirectory;
+		while (!System.IO.File.Exists(System.IO.Path.Combine(dir, "README.md"))) dir = System.IO.Path.GetDirectoryName(dir);
+		string readme = System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "README.md"));
+		var session = readme.Substring(readme.IndexOf(title)).Split('\n')
+			.SkipWhile(l => !l.Contains("$ dotnet run")).Skip(1).TakeWhile(l => l.StartsWith("    "));
+		Engine.Output = null;
+		Host.Start(game);
+		Host.Run(new System.IO.StringReader(string.Join("\n", session)));
+		Assert.Equal(end, Application.loadedLevelName);
+		Assert.DoesNotContain(Engine.Lines, l => l.StartsWith("[host]"));
 		Assert.Empty(Engine.Errors);
 	}
 }
