@@ -556,7 +556,7 @@ public class GoatMenuHandler : MonoBehaviour
 			mg_ModeSeletionHandler.GetComponent<ModeSelectionHandler>().ExitAnimation();
 			break;
 		case "StorePageClsoe":
-			MenuPageCameraScript.mInstance.rotateCameraBasedOnButtonClick(new Vector3(0, -30, 0), eCURRENTPAGE.Menu);
+			MenuPageCameraScript.mInstance.rotateCameraBasedOnButtonClick(new Vector3(0, -30, 0), _pbuttonClicked == "ThemeSelectionBackButton" ? eCURRENTPAGE.Theme : eCURRENTPAGE.Menu);
 			mg_StorePageHandler.GetComponent<StorePageHandler>().ExitAnimation();
 			break;
 		case "SettingsPageClose":
@@ -706,7 +706,6 @@ public class GoatMenuHandler : MonoBehaviour
 			mg_MenuButtonsHandler.SetActive(true);
 			break;
 		case "ThemeSelectionBackButton":
-			MenuPageCameraScript.mInstance.rotateCameraBasedOnButtonClick(Vector3.zero, eCURRENTPAGE.Theme);
 			mCurrentPage = eCURRENTPAGE.Theme;
 			mg_ThemeSelectionHandler.SetActive(true);
 			break;

@@ -55,12 +55,12 @@ public class StorePageHandler : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// The back key returns to the menu: record the close action, rotate the camera back, then
-		// play the slide-out.
+		// The back key returns to the page the store was opened from: record the close action,
+		// rotate the camera back, then play the slide-out.
 		if(Input.GetKeyDown(KeyCode.Escape))
 		{
 		    GoatMenuHandler.Instance._sbuttonClicked = "StorePageClsoe";
-		    MenuPageCameraScript.mInstance.rotateCameraBasedOnButtonClick(new Vector3(0.0f,-30.0f,0.0f),eCURRENTPAGE.Menu);
+		    MenuPageCameraScript.mInstance.rotateCameraBasedOnButtonClick(new Vector3(0.0f,-30.0f,0.0f),GoatMenuHandler.Instance._pbuttonClicked == "ThemeSelectionBackButton" ? eCURRENTPAGE.Theme : eCURRENTPAGE.Menu);
 			ExitAnimation ();
 		}
 	}

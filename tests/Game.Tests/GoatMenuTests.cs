@@ -198,11 +198,14 @@ public class GoatMenuTests
 		Assert.True(Active("StorePageHandler"));
 		Then("click mg_HomeBtn", "wait 3");
 		Assert.True(Active("MenuButtonsHandler"));
-		Then("wait 1", "click mg_PlayButton", "wait 3", "click ThemeStoreButton", "wait 3");
+		Then("wait 1", "click mg_PlayButton", "wait 6");
+		float themeAngle = Camera.main.transform.eulerAngles.y;
+		Then("click ThemeStoreButton", "wait 6");
 		Assert.True(Active("StorePageHandler"));
-		Then("key Escape", "wait 4");
+		Then("key Escape", "wait 6");
 		Assert.True(Active("ThemeSelectionHandler"));
 		Assert.Equal(new Vector3(5, 2, -10), Camera.main.transform.position);
+		Assert.InRange(Camera.main.transform.eulerAngles.y, themeAngle - 1f, themeAngle + 1f);
 		Then("click mg_VillageThemeBtn", "wait 2", "click mg_TimeTrailBtn", "wait 3", "click GoatStoreButton", "wait 3");
 		Assert.True(Active("StorePageHandler"));
 		Then("key Escape", "wait 3");
