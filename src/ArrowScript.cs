@@ -75,8 +75,7 @@ public class ArrowScript : MonoBehaviour {
 		// Ties at the minimum distance each call LookAt, and the last one wins.
 		for(int i = 0 ; i < dist.Length;i++){
 			if(dist[i] == dist.Min()){
-				// dist keeps the length counted before nearObj dropped entries, so i can pass the
-				// end of allObjs; that frame is then skipped.
+				// dist has one slot per entry left after nearObj, so i stays within allObjs.
 				try{
 				if(allObjs[i] != null )
 					transform.LookAt(allObjs[i].transform.position);
@@ -154,9 +153,10 @@ public class ArrowScript : MonoBehaviour {
 	}
 	/// <summary>
 	/// dist is rebuilt every frame, one slot per entry; destroyed targets compare equal to null in
-	/// Unity and are dropped.
+	/// Unity and are dropped before the distances are measured.
 	/// </summary>
 	void nearObj(){
+		allObjs.RemoveAll(obj => obj == null);
 		dist = new float[allObjs.Count];
 		for(int i = 0 ; i < allObjs.Count;i++){
 			if(allObjs[i] != null )

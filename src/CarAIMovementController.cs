@@ -94,12 +94,14 @@ public class CarAIMovementController : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Only hoMove resumes; an iTween disabled by PauseMovement stays disabled.
+	/// Resumes hoMove and re-enables an iTween that PauseMovement disabled.
 	/// </summary>
 	public void resumeMovement()
 	{
          if( ( bool) GetComponent<hoMove>() )
 		    GetComponent<hoMove>().Resume();
+        if( ( bool) GetComponent<iTween>() )
+            GetComponent<iTween>().enabled = true;
   
 	}
     

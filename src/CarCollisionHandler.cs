@@ -490,7 +490,7 @@ public class CarCollisionHandler : MonoBehaviour
 
     private void OnCollisionStay(Collision _col)
     {
-        if (_col.gameObject.tag != "Static" || _col.gameObject.tag != "Untagged" || _col.gameObject.tag == "ground")
+        if (_col.gameObject.tag != "Static" && _col.gameObject.tag != "Untagged" || _col.gameObject.tag == "ground")
         {
             // Both the parent and its ObjectID are checked, because objects without a parent, such
             // as ground or static scenery, can also be in contact.

@@ -179,14 +179,17 @@ public class TimeManager : MonoBehaviour {
 			{
 				
 				// This runs in OnGUI, which can be called several times per frame, so the
-				// subtraction happens once per GUI event. The countdown is paused while a help
-				// panel is showing.
-				guiTime = guiTime-(Time.deltaTime/2);
+				// subtraction happens on the Repaint event alone, once per frame. The countdown is
+				// paused while a help panel is showing.
+				bool repaint = Event.current.type == EventType.Repaint;
+				if(repaint)
+					guiTime = guiTime-Time.deltaTime;
 				// countDownSeconds stays 0 here, so restSeconds is the negative of guiTime, and
 				// Abs makes the display positive. For example, guiTime 125.3 gives -125.3, which
-				// rounds up to -125 and shows "02:05".
+				// rounds up to -125 and shows "02:05". The notice fires on the frame the time left
+				// passes 60 seconds.
 				restSeconds = countDownSeconds - guiTime;
-				if(restSeconds == 60f){
+				if(repaint && restSeconds >= -60f && restSeconds - Time.deltaTime < -60f){
 					print ("One Minute Left");
 				} 
 				if(restSeconds <=0f){

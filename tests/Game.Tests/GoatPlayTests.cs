@@ -311,6 +311,20 @@ public class GoatPlayTests
 	}
 
 	[Fact]
+	public void AnAICarMovedByITweenHaltsNearTheGoatAndMovesOnOnceItIsPast()
+	{
+		ToLevel("mg_CityThemeBtn");
+		GameObject car = Find("AICar");
+		iTween.MoveTo(car, iTween.Hash("position", new Vector3(0, 0, 40), "time", 100f));
+		Find("Goat").transform.position = car.transform.position - new Vector3(0, 0, 3);
+		Then("wait 0.5");
+		Assert.False(car.GetComponent<iTween>().enabled);
+		Find("Goat").transform.position = car.transform.position - new Vector3(0, 0, 20);
+		Then("wait 0.5");
+		Assert.True(car.GetComponent<iTween>().enabled);
+	}
+
+	[Fact]
 	public void EscapePausesAndClosesThePausePage()
 	{
 		ToLevel();
