@@ -42,6 +42,8 @@ public class GoatHeadAnimationHandler : MonoBehaviour
 
     public void EnableAnimator()
     {
+        // A pending turn-off from DisableAniamtor would hide the head right after this.
+        CancelInvoke("disbleRenderer");
         gameObject.GetComponent<Renderer>().enabled = true;
         m_Animator.enabled = true;
         // The 0.3 second delay lets the Animator start before IdelNo is set to 100.

@@ -39,6 +39,8 @@ public class GoatHeadAnimationHandlerLoading : MonoBehaviour
 
     public void EnableAnimator()
     {
+        // A pending turn-off from DisableAniamtor would hide the head right after this.
+        CancelInvoke("disbleRenderer");
         
         gameObject.GetComponent<Renderer>().enabled = true;
         m_Animator.enabled = true;

@@ -675,7 +675,7 @@ public class GoatMenuHandler : MonoBehaviour
 
 	void moveToModeSelectionPage()
 	{
-		mCurrentPage = eCURRENTPAGE.GoatSelection;
+		mCurrentPage = eCURRENTPAGE.Mode;
 		mg_ModeSeletionHandler.SetActive(true);
 	}
 	
@@ -756,10 +756,12 @@ public class GoatMenuHandler : MonoBehaviour
 		if(mi_SelectedGoatID == 1)
 		{
 			mg_PrevButton.SetActive(false);
+			mg_NextButton.SetActive(true);
 		}
 		else if(mi_SelectedGoatID == GlobalVariables.g_iTotalGoatCharacters)
 		{
 			mg_NextButton.SetActive(false);
+			mg_PrevButton.SetActive(true);
 		}
 		else
 		{

@@ -75,7 +75,6 @@ public class GoatPopUpHandler : MonoBehaviour
 	}
 	void ExitAnimation()
 	{
-		GoatMenuHandler.Instance.isPopUpEnable = false;
 		delay = 0;
 		iTween.MoveTo(mg_ALL_GOATS,iTween.Hash("position",new Vector3(0.35f,1f,10f),"time",0.35f,"delay",delay,"easetype",iTween.EaseType.easeOutBack));
 		iTween.MoveTo(mg_CloseBtn,iTween.Hash("position",new Vector3(0.59f,1f,15f),"time",0.35f,"delay",delay,"easetype",iTween.EaseType.easeOutBack));
@@ -85,6 +84,9 @@ public class GoatPopUpHandler : MonoBehaviour
 	}
 	void OnExitAnimationComplete()
 	{
+		// Cleared here, not when the exit starts, so the page's Escape in the same frame still
+		// sees the pop-up open.
+		GoatMenuHandler.Instance.isPopUpEnable = false;
 		this.gameObject.SetActive(false);
 	}
 

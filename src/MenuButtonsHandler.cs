@@ -116,9 +116,9 @@ public class MenuButtonsHandler : MonoBehaviour {
 	{
 		GlobalVariables.g_bIsAnimationAvaliable = true;
 
-		// Continues from the current f_delay instead of zero. After a normal entry it is 0.55, so
-		// More Games leaves at 0.65 s.
-		f_delay += 0.1f;
+		// Starts where a normal entry ends, 0.55, whatever delay the entry began with, so More
+		// Games leaves at 0.65 s.
+		f_delay = 0.65f;
 		
 		iTween.MoveTo(mg_MoreGames,iTween.Hash("position",new Vector3(0.57f,-0.15f,0f),"time",0.35f,"delay",f_delay,"easetype",iTween.EaseType.easeInBack));
 		f_delay+=0.1f;

@@ -58,9 +58,10 @@ public class MenuPageCameraScript : MonoBehaviour {
 		{
 
 			// Using Time.deltaTime as t closes a fraction of the gap each frame, so the angle
-			// approaches the target without landing on it. Within this class mb_Update is only
+			// approaches the target without landing on it. The turn goes through rotations, so a
+			// yaw that crosses 0 or 360 takes the short way. Within this class mb_Update is only
 			// ever set true.
-			transform.eulerAngles = Vector3.Slerp(transform.eulerAngles, _newAngle, Time.deltaTime);
+			transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(_newAngle), Time.deltaTime);
 		}
 	}
 

@@ -56,8 +56,8 @@ public class StorePageHandler : MonoBehaviour
 	void Update ()
 	{
 		// The back key returns to the page the store was opened from: record the close action,
-		// rotate the camera back, then play the slide-out.
-		if(Input.GetKeyDown(KeyCode.Escape))
+		// rotate the camera back, then play the slide-out; a second press during it does nothing.
+		if(Input.GetKeyDown(KeyCode.Escape) && isStorePageEnable)
 		{
 		    GoatMenuHandler.Instance._sbuttonClicked = "StorePageClsoe";
 		    MenuPageCameraScript.mInstance.rotateCameraBasedOnButtonClick(new Vector3(0.0f,-30.0f,0.0f),GoatMenuHandler.Instance._pbuttonClicked == "ThemeSelectionBackButton" ? eCURRENTPAGE.Theme : eCURRENTPAGE.Menu);
@@ -158,7 +158,8 @@ public class StorePageHandler : MonoBehaviour
 		                                                "delay", delay,
 		                                                "easetype", iTween.EaseType.easeInBack));
         delay += 0.1f;
-		iTween.MoveTo(mg_BuyAllGoats,iTween.Hash("position", new Vector3(mg_BuyAllGoats.transform.position.x,-0.5f,0f),"time", 0.35f,
+		// Gives back the 0.1 the entry took, so the button does not drift left on each visit.
+		iTween.MoveTo(mg_BuyAllGoats,iTween.Hash("position", new Vector3(mg_BuyAllGoats.transform.position.x+0.1f,-0.5f,0f),"time", 0.35f,
 		                                               "delay", delay,
 		                                               "easetype", iTween.EaseType.easeInBack));
 		delay += 0.1f;

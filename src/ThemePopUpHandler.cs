@@ -99,8 +99,6 @@ public class ThemePopUpHandler : MonoBehaviour {
 	/// </summary>
 	void ExitAnimation()
 	{
-		GoatMenuHandler.Instance.isPopUpEnable = false;
-		
 		delay = 0f;
 		iTween.MoveTo(mg_ALL_THEMES,iTween.Hash("position",new Vector3(0.35f,1f,10f),"time",0.35f,
 		                                        "delay",delay,
@@ -119,6 +117,9 @@ public class ThemePopUpHandler : MonoBehaviour {
 	
 	void OnExitAnimationComplete()
 	{
+		// Cleared here, not when the exit starts, so the page's Escape in the same frame still
+		// sees the pop-up open.
+		GoatMenuHandler.Instance.isPopUpEnable = false;
 		this.gameObject.SetActive (false);
 	}
 }

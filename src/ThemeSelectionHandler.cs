@@ -59,9 +59,10 @@ public class ThemeSelectionHandler : MonoBehaviour {
 
 	void OnEnable()
 	{
+		// Clears the background at once, before EntryAnimation fades it in.
 		iTween.FadeTo(mg_BG,iTween.Hash("a", 0.0f,
 		                                "time", 0.01f,
-		                                "delay", delay,
+		                                "delay", 0f,
 		                                "easetype", iTween.EaseType.linear));
 		mg_CityIndicator.SetActive (false);
 		EntryAnimation ();

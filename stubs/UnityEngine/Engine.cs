@@ -10,7 +10,7 @@ namespace UnityEngine
 {
 	public static class Engine
 	{
-		internal class Timer { public float at; public MonoBehaviour owner; public Action action; }
+		internal class Timer { public float at; public MonoBehaviour owner; public string name; public Action action; }
 
 		internal static readonly List<GameObject> s_Objects = new List<GameObject>();
 		internal static readonly List<Object> s_DestroyQueue = new List<Object>();

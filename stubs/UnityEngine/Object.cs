@@ -209,8 +209,9 @@ namespace UnityEngine
 
 		public void Invoke(string methodName, float time)
 		{
-			Engine.s_Timers.Add(new Engine.Timer { at = Time.time + time, owner = this, action = () => Engine.Call(this, methodName, null) });
+			Engine.s_Timers.Add(new Engine.Timer { at = Time.time + time, owner = this, name = methodName, action = () => Engine.Call(this, methodName, null) });
 		}
+		public void CancelInvoke(string methodName) { Engine.s_Timers.RemoveAll(t => t.owner == this && t.name == methodName); }
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return StartCoroutine(routine, null); }
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }

@@ -18,6 +18,8 @@ public class GoatMenuTests
 		Assert.False(Then("click mg_PlayButton").Saw("[sound]"));
 		Then("wait 2");
 		Assert.Equal(new Vector3(0.36f, 0.49f, 0f), Find("mg_PlayButton").transform.position);
+		Then("click mg_PlayButton", "wait 2");
+		Assert.False(Active("MenuButtonsHandler"));
 	}
 
 	[Fact]
@@ -47,6 +49,7 @@ public class GoatMenuTests
 		Assert.True(Active("ThemeSelectionHandler"));
 		Assert.False(Active("MenuButtonsHandler"));
 		Assert.Equal("9999", Find("mg_AvaliablePoints").GetComponent<GUIText>().text);
+		Assert.Equal(1f, Find("mg_BG").GetComponent<GUITexture>().color.a);
 		Assert.True(Active("mg_CityIndicator"));
 		Assert.True(Then("click mg_CityThemeBtn", "wait 2").Saw("City Theme Not enabled"));
 		Assert.True(Active("ThemeSelectionHandler"));
@@ -144,6 +147,10 @@ public class GoatMenuTests
 		Then("click mg_PrevButton", "wait 4");
 		Assert.Equal(4, GoatMenuHandler.Instance.mi_SelectedGoatID);
 		Assert.True(Active("mg_NextButton"));
+		Then("click mg_NextButton", "wait 4", "click mg_BackButton", "wait 3", "click mg_VillageThemeBtn", "wait 2", "click mg_TimeTrailBtn", "wait 3");
+		Assert.True(Active("mg_NextButton"));
+		Assert.False(Active("mg_PrevButton"));
+		for (int i = 0; i < 3; i++) Then("click mg_NextButton", "wait 4");
 		Then("tap 640 400", "wait 0.1");
 		Assert.Equal("LoadingScene", Application.loadedLevelName);
 		Assert.Equal(4, GlobalVariables.g_iCurrentGoatSelected);
@@ -196,12 +203,14 @@ public class GoatMenuTests
 	{
 		Run("goat", "pref ISGameStart 1", "pref ISGameStart_Camera 1", "wait 13", "click mg_StoreButton", "wait 3");
 		Assert.True(Active("StorePageHandler"));
+		float buyAllGoatsX = Find("mg_BuyAllGoats").transform.position.x;
 		Then("click mg_HomeBtn", "wait 3");
 		Assert.True(Active("MenuButtonsHandler"));
 		Then("wait 1", "click mg_PlayButton", "wait 6");
 		float themeAngle = Camera.main.transform.eulerAngles.y;
 		Then("click ThemeStoreButton", "wait 6");
 		Assert.True(Active("StorePageHandler"));
+		Assert.Equal(buyAllGoatsX, Find("mg_BuyAllGoats").transform.position.x, 3);
 		Then("key Escape", "wait 6");
 		Assert.True(Active("ThemeSelectionHandler"));
 		Assert.Equal(new Vector3(5, 2, -10), Camera.main.transform.position);
@@ -294,6 +303,9 @@ public class GoatMenuTests
 		Assert.False(Then("call GoatHead.GoatHeadAniamtionChange").Saw("[sound] mHitSteel"));
 		Then("call GoatHead.DisableAniamtor", "wait 1");
 		Assert.False(Find("GoatHead").GetComponent<Animator>().enabled);
+		Then("call GoatHead.EnableAnimator", "wait 1", "call GoatHead.DisableAniamtor", "wait 0.2", "call GoatHead.EnableAnimator", "wait 1");
+		Assert.True(Find("GoatHead").GetComponent<Animator>().enabled);
+		Assert.True(Find("GoatHead").GetComponent<Renderer>().enabled);
 	}
 
 	[Fact]
