@@ -25,7 +25,8 @@ public class Enemy1movememt : MonoBehaviour {
 		if(reverseMove == true)transform.position = Vector3.Lerp(pointB.transform.position,pointA.transform.position, fracJourney);
 		else transform.position = Vector3.Lerp(pointA.transform.position,pointB.transform.position, fracJourney);
 		
-		if (Vector3.Distance(transform.position, pointB.transform.position) == 0 || Vector3.Distance(transform.position, pointA.transform.position) == 0 )
+		// The trip ends when the fraction reaches 1, not on an exact zero distance.
+		if (fracJourney >= 1f)
 		{
 			
 			if(reverseMove == true){Charecter.transform.rotation = Quaternion.Euler(0,-90,0);reverseMove = false;}

@@ -43,8 +43,8 @@ public class car2movement : MonoBehaviour {
 		}
 
 
-		if((Vector3.Distance(transform.position,pointB.transform.position)==0) ||
-		   (Vector3.Distance(transform.position,pointA.transform.position)==0))
+		// The leg ends when the fraction reaches 1, not on an exact zero distance.
+		if(fracJourney >= 1f)
 			
 		{
 			if(reverseMove)

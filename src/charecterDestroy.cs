@@ -195,6 +195,11 @@ public AudioClip Humanpain;
 					
 				} 
 				
+				else {
+					
+					SceneManager.LoadScene ("Fail");
+				}
+				
 			}
 			
 

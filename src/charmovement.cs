@@ -47,9 +47,10 @@ public class charmovement : MonoBehaviour {
 			transform.position = Vector3.Lerp (pointA.transform.position, pointB.transform.position, fracJourney);
 		}
 		
-		// The exact zero test works only because of that clamping. Resetting startTime restarts
+		// The trip ends when the fraction reaches 1, not on an exact zero distance, which rounding can
+		// miss and which the first frame, still on pointA, would meet. Resetting startTime restarts
 		// the fraction at 0 for the return trip, and the rotation faces the new direction.
-		if (Vector3.Distance(transform.position,pointB.transform.position) == 0f || Vector3.Distance(transform.position,pointA.transform.position) == 0f) {
+		if (fracJourney >= 1f) {
 			if(reverseMove == true){
 				Charecter.transform.rotation = Quaternion.Euler(0f,90f,0f);
 				reverseMove = false;

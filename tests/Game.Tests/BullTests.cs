@@ -233,7 +233,7 @@ public class BullTests
 	}
 
 	[Fact]
-	public void BloodForPeopleAndNoFailWhenTheLevelWantsAllThreeTags()
+	public void BloodForPeopleWhenTheLevelWantsAllThreeTagsAndAnyOtherTagFails()
 	{
 		ToLevel(7, "pref TotalLevelsUnlocked 7");
 		Then("wait 1", "call VehicleSpawner.Okbtn", "wait 1", "hit Player1 Villager1", "wait 0.6");
@@ -241,6 +241,9 @@ public class BullTests
 		Assert.Equal(8, Object.FindObjectOfType<LevelTargetmanager>().LevelTarget);
 		Assert.Equal(1, LevelTargetmanager.TargetsFinished);
 		Assert.Equal("MainLevel", Application.loadedLevelName);
+		Find("Jeep1").tag = "Tree";
+		Then("hit Player1 Jeep1");
+		Assert.Equal("Fail", Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -278,6 +281,28 @@ public class BullTests
 		Assert.Equal("MainLevel", Application.loadedLevelName);
 		Then("call Canvas.OnButtonClick Home");
 		Assert.Equal("Menu", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void MoversSetOffFromTheirFirstPointAndTurnAtEachEndWhateverItsPlace()
+	{
+		ToLevel(1);
+		string[] movers = { "Walker", "Enemy1", "Enemy3", "Car2", "CarFrontBack" };
+		foreach (string mover in movers)
+		{
+			Assert.InRange(Find(mover).transform.position.x, 0f, 5f);
+			float z = Find(mover).transform.position.z;
+			Find(mover + "PointA").transform.position = new Vector3(-3.3f, 0, z);
+			Find(mover + "PointB").transform.position = new Vector3(12.9f, 0, z);
+		}
+		Then("wait 1", "call VehicleSpawner.Okbtn");
+		var seen = movers.ToDictionary(m => m, m => new System.Collections.Generic.List<float>());
+		for (int i = 0; i < 120; i++) { Then("wait 0.1"); foreach (string mover in movers) seen[mover].Add(Find(mover).transform.position.x); }
+		foreach (string mover in movers)
+		{
+			int atB = seen[mover].FindIndex(x => x > 12.8f);
+			Assert.True(atB >= 0 && seen[mover].Skip(atB).Any(x => x < 12f), mover);
+		}
 	}
 
 	[Fact]
