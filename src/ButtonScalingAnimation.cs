@@ -11,7 +11,7 @@ public class ButtonScalingAnimation : MonoBehaviour {
 		scaleValue=transform.localScale;
 				// Sprite buttons grow 0.03 per axis, others 0.01; z grows by its own value, so a z
 				// of 1 becomes 2.
-				if(!(bool)GetComponent<SpriteRenderer>())
+				if(!GetComponent<SpriteRenderer>())
 					newScaleValue = scaleValue+new Vector3(0.01f,0.01f,transform.localScale.z);
 				else
 					newScaleValue = scaleValue+new Vector3(0.03f,0.03f,transform.localScale.z);

@@ -58,29 +58,28 @@ public class GoatSelectionHandler : MonoBehaviour {
 		GoatMenuHandler.Instance.isGoatSelectionEnable = false;
 
 		mg_StoreBuyButton.SetActive(false);
-		int playerState = PlayerPrefs.GetInt(GlobalVariables.g_sTotalPointsScored);
+		int totalPoints = PlayerPrefs.GetInt(GlobalVariables.g_sTotalPointsScored);
 
 
-		int totalGoatUnlocked = GlobalVariables.g_iTotalGoatCharacters;
 		int currentlyOpenedGoat = PlayerPrefs.GetInt(GlobalVariables.g_sEnabledGoat);
 
-		mg_AvaliablePoints.text = playerState.ToString();
+		mg_AvaliablePoints.text = totalPoints.ToString();
 
 
 		// Thresholds are checked highest first, so the largest one reached wins. For example,
 		// 25000 points stores level 3. Below 10000 points nothing is written.
-		if(currentlyOpenedGoat < totalGoatUnlocked)
+		if(currentlyOpenedGoat < GlobalVariables.g_iTotalGoatCharacters)
 		{
-			if (playerState >= Goat5)
+			if (totalPoints >= Goat5)
 			{
 				PlayerPrefs.SetInt(GlobalVariables.g_sEnabledGoat,GlobalVariables.g_iTotalGoatCharacters);
-			}else if (playerState >= Goat4)
+			}else if (totalPoints >= Goat4)
 			{
 				PlayerPrefs.SetInt(GlobalVariables.g_sEnabledGoat,4);
-			}else if (playerState >= Goat3)
+			}else if (totalPoints >= Goat3)
 			{
 				PlayerPrefs.SetInt(GlobalVariables.g_sEnabledGoat,3);
-			}else if (playerState >= Goat2)
+			}else if (totalPoints >= Goat2)
 			{
 				PlayerPrefs.SetInt(GlobalVariables.g_sEnabledGoat,2);
 			}
@@ -101,7 +100,7 @@ public class GoatSelectionHandler : MonoBehaviour {
 
 	void RequestToBuyAllGoat(int _gSelectionIndex)
 	{
-		if(PlayerPrefs.GetInt(GlobalVariables.g_sEnabledGoat) == 5)
+		if(PlayerPrefs.GetInt(GlobalVariables.g_sEnabledGoat) == GlobalVariables.g_iTotalGoatCharacters)
 			return;
 		PlayerPrefs.SetInt("gSelectionIndex",_gSelectionIndex);
 	}  
@@ -171,7 +170,7 @@ public class GoatSelectionHandler : MonoBehaviour {
 	{
 		// Entry begins after 1 s. Title and previous arrow start at 1.0 s, next arrow at 1.1 s,
 		// back button at 1.2 s.
-		delay = 0+1;
+		delay = 1;
 
 		//Title AnimateIn
 		iTween.MoveTo(mg_GoatTitle,iTween.Hash("position",new Vector3(0.06f,0.84f,4f),"time",0.35f,"delay",delay,"easetype",iTween.EaseType.easeOutBack));

@@ -10,7 +10,7 @@ public class LoadingHandler : MonoBehaviour {
 	/// </summary>
 	void Awake () {
 	
-		GameObject loadingPage = Instantiate(LoadingPage) as GameObject;
+		GameObject loadingPage = Instantiate(LoadingPage);
 		loadingPage.name = "LoadingPage";
 	}
 	

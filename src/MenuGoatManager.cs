@@ -20,8 +20,8 @@ public class MenuGoatManager : MonoBehaviour {
 	public Material _mat;
 	public Texture _tex;
 
-	private int mf_TotalAniamtionCount;
-	private int mf_CompletedAniamtionCount;
+	private int mi_TotalAniamtionCount;
+	private int mi_CompletedAniamtionCount;
 
 	// Use this for initialization
 	void Start () {
@@ -53,8 +53,8 @@ public class MenuGoatManager : MonoBehaviour {
 
 	public void animationCallback() {
 		// Integer range with an exclusive upper bound: 3 to 6.
-		mf_TotalAniamtionCount = Random.Range(3,7);
-		mf_CompletedAniamtionCount = 0;
+		mi_TotalAniamtionCount = Random.Range(3,7);
+		mi_CompletedAniamtionCount = 0;
 		changeAnimation();
 	}
 	
@@ -65,8 +65,8 @@ public class MenuGoatManager : MonoBehaviour {
 
 	void changeAnimation() {
 
-		mf_CompletedAniamtionCount ++;
-		if(mf_CompletedAniamtionCount >mf_TotalAniamtionCount && mi_GoatID == GoatMenuHandler.Instance.mi_SelectedGoatID)
+		mi_CompletedAniamtionCount ++;
+		if(mi_CompletedAniamtionCount >mi_TotalAniamtionCount && mi_GoatID == GoatMenuHandler.Instance.mi_SelectedGoatID)
 		{
 			if(mi_GoatID == GoatMenuHandler.Instance.mi_SelectedGoatID)
 			{

@@ -35,7 +35,7 @@ public class PopUpHandler : MonoBehaviour {
 			RateUsPopUp.SetActive(true);
 			break;
 		case 2:
-			if(PlayerPrefs.GetInt(GlobalVariables.g_sEnabledGoat) == 5)
+			if(PlayerPrefs.GetInt(GlobalVariables.g_sEnabledGoat) == GlobalVariables.g_iTotalGoatCharacters)
 			{
 				return;
 			}

@@ -70,13 +70,13 @@ public class ThemeSelectionHandler : MonoBehaviour {
 		// PlayerPrefs.GetInt returns 0 for a missing key, so the first enable stores 1.
 		tSelectionIndex = PlayerPrefs.GetInt ("tSelectionIndex");
 		tSelectionIndex++;
-		RequestToBuyAllGoat (tSelectionIndex);
+		RequestToBuyAllThemes (tSelectionIndex);
 	}
 
-	void RequestToBuyAllGoat(int _tSelectionIndex)
+	void RequestToBuyAllThemes(int _tSelectionIndex)
 	{
 		// Once the enabled-theme value is 2, the stored counter stops advancing.
-		if (PlayerPrefs.GetInt (GlobalVariables.g_sEnabledTheme) == 2)
+		if (PlayerPrefs.GetInt (GlobalVariables.g_sEnabledTheme) == GlobalVariables.g_iTotalThemes)
 		{
 			return;
 		}
