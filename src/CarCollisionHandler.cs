@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 /// <summary>
@@ -27,8 +26,8 @@ public class CarCollisionHandler : MonoBehaviour
         {
             // Pushes the sheep away from the car's direction of travel. If the car is stopped,
             // normalized velocity is the zero vector, so the direction passed on is zero too.
-            Vector3 d = -base.gameObject.GetComponent<Rigidbody>().velocity.normalized;
-            _col.gameObject.GetComponent<SheepController>().OnCollidedWithPlayer(d);
+            Vector3 pushDirection = -gameObject.GetComponent<Rigidbody>().velocity.normalized;
+            _col.gameObject.GetComponent<SheepController>().OnCollidedWithPlayer(pushDirection);
         }
         else if (_col.gameObject.tag == "CoinBox")
         {
@@ -36,51 +35,48 @@ public class CarCollisionHandler : MonoBehaviour
             // OnDestroyObject must therefore tolerate being called more than once for the same
             // parent.
             ObjectsHandler.Instance.OnDestroyObject(_col.transform.parent.gameObject);
-            ObjectID component = _col.transform.parent.gameObject.GetComponent<ObjectID>();
+            ObjectID objectID = _col.transform.parent.gameObject.GetComponent<ObjectID>();
             // The struck piece having no Rigidbody marks the first hit. Only then are the children
             // turned into loose physics bodies. Later hits on a piece that already has a body skip
             // this rebuild.
             if (!_col.gameObject.GetComponent<Rigidbody>())
             {
-                GameObject[] objChildren = component.objChildren;
-                float massBasedOnObjectType = component.getMassBasedOnObjectType();
-                GameObject[] array = objChildren;
-                foreach (GameObject gameObject in array)
+                float massBasedOnObjectType = objectID.getMassBasedOnObjectType();
+                foreach (GameObject piece in objectID.objChildren)
                 {
-                    if (!gameObject.GetComponent<Rigidbody>())
+                    if (!piece.GetComponent<Rigidbody>())
                     {
-                        gameObject.AddComponent<Rigidbody>();
+                        piece.AddComponent<Rigidbody>();
                     }
                     // Drag of 0.5 makes coin box pieces slow down faster than the 0.2 or 0.1 used
                     // in some other branches.
-                    gameObject.GetComponent<Rigidbody>().drag = 0.5f;
-                    this.setMassAndAddColliderForObject(gameObject, massBasedOnObjectType);
+                    piece.GetComponent<Rigidbody>().drag = 0.5f;
+                    setMassAndAddColliderForObject(piece, massBasedOnObjectType);
                 }
             }
-            if (component.mg_Particle)
+            if (objectID.mg_Particle)
             {
-                component.mg_Particle.SetActive(true);
+                objectID.mg_Particle.SetActive(true);
             }
-            Vector3 up = Vector3.up;
             // Needs the struck piece to have a Rigidbody at this point. If it had none before, it
             // only gets one when it is listed in objChildren. The impulse is straight up: 1 × 2.5
             // = 2.5 units of impulse.
-            _col.gameObject.GetComponent<Rigidbody>().AddForce(up * 2.5f, ForceMode.Impulse);
+            _col.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.up * 2.5f, ForceMode.Impulse);
             // The struck piece is removed two seconds after the hit. Other tags in this method
             // leave their pieces in the scene.
-            UnityEngine.Object.Destroy(_col.gameObject, 2f);
+            Destroy(_col.gameObject, 2f);
             // Score and the gameplay event fire once per ObjectID, even when the car touches
             // several of its pieces or hits the same object again.
-            if (!component.mb_ISCollided)
+            if (!objectID.mb_ISCollided)
             {
-                component.mb_ISCollided = true;
-                GameplayManager.Instance.onObjectCollided(component.mObjectType, _col.gameObject.transform.position);
+                objectID.mb_ISCollided = true;
+                GameplayManager.Instance.onObjectCollided(objectID.mObjectType, _col.gameObject.transform.position);
             }
         }
         else if (_col.gameObject.tag == "EnemyGoat" && !_col.gameObject.GetComponent<EnemyGoatCharacter>().mb_IsCollided)
         {
-            Vector3 d2 = -base.gameObject.GetComponent<Rigidbody>().velocity.normalized;
-            _col.gameObject.GetComponent<EnemyGoatCharacter>().OnCollidedWithPlayer(d2);
+            Vector3 pushDirection = -gameObject.GetComponent<Rigidbody>().velocity.normalized;
+            _col.gameObject.GetComponent<EnemyGoatCharacter>().OnCollidedWithPlayer(pushDirection);
         }
         else if (_col.gameObject.tag == "Character" && _col.gameObject.GetComponent<Animator>())
         {
@@ -91,356 +87,330 @@ public class CarCollisionHandler : MonoBehaviour
         else if (_col.gameObject.tag == "FruitBox")
         {
             ObjectsHandler.Instance.OnDestroyObject(_col.transform.parent.gameObject);
-            ObjectID component2 = _col.transform.parent.gameObject.GetComponent<ObjectID>();
+            ObjectID objectID = _col.transform.parent.gameObject.GetComponent<ObjectID>();
             if (!_col.gameObject.GetComponent<Rigidbody>())
             {
-                GameObject[] objChildren2 = component2.objChildren;
-                float massBasedOnObjectType2 = component2.getMassBasedOnObjectType();
-                GameObject[] array2 = objChildren2;
-                foreach (GameObject gameObject2 in array2)
+                float massBasedOnObjectType = objectID.getMassBasedOnObjectType();
+                foreach (GameObject piece in objectID.objChildren)
                 {
-                    if (!gameObject2.GetComponent<Rigidbody>())
+                    if (!piece.GetComponent<Rigidbody>())
                     {
-                        gameObject2.AddComponent<Rigidbody>();
+                        piece.AddComponent<Rigidbody>();
                     }
                     // Unlike the coin box, fruit box pieces keep whatever drag their Rigidbody
                     // already had. A newly added Rigidbody uses the engine default.
-                    this.setMassAndAddColliderForObject(gameObject2, massBasedOnObjectType2);
+                    setMassAndAddColliderForObject(piece, massBasedOnObjectType);
                 }
             }
-            if (component2.mg_Particle)
+            if (objectID.mg_Particle)
             {
-                component2.mg_Particle.SetActive(true);
+                objectID.mg_Particle.SetActive(true);
             }
             // The force helper adds a Rigidbody if it is missing, so this branch does not depend
             // on the struck piece being in objChildren.
-            this.ApplyForceForColliderObj(mf_Force, _col.gameObject);
-            if (!component2.mb_ISCollided)
+            ApplyForceForColliderObj(mf_Force, _col.gameObject);
+            if (!objectID.mb_ISCollided)
             {
-                component2.mb_ISCollided = true;
-                GameplayManager.Instance.onObjectCollided(component2.mObjectType, _col.gameObject.transform.position);
+                objectID.mb_ISCollided = true;
+                GameplayManager.Instance.onObjectCollided(objectID.mObjectType, _col.gameObject.transform.position);
             }
         }
         else if (_col.gameObject.tag == "WoodenBox")
         {
             ObjectsHandler.Instance.OnDestroyObject(_col.transform.parent.gameObject);
-            ObjectID component3 = _col.transform.parent.gameObject.GetComponent<ObjectID>();
+            ObjectID objectID = _col.transform.parent.gameObject.GetComponent<ObjectID>();
             if (!_col.gameObject.GetComponent<Rigidbody>())
             {
-                GameObject[] objChildren3 = component3.objChildren;
-                float massBasedOnObjectType3 = component3.getMassBasedOnObjectType();
-                GameObject[] array3 = objChildren3;
-                foreach (GameObject gameObject3 in array3)
+                float massBasedOnObjectType = objectID.getMassBasedOnObjectType();
+                foreach (GameObject piece in objectID.objChildren)
                 {
-                    if (!gameObject3.GetComponent<Rigidbody>())
+                    if (!piece.GetComponent<Rigidbody>())
                     {
-                        gameObject3.AddComponent<Rigidbody>();
+                        piece.AddComponent<Rigidbody>();
                     }
-                    this.setMassAndAddColliderForObject(gameObject3, massBasedOnObjectType3);
+                    setMassAndAddColliderForObject(piece, massBasedOnObjectType);
                 }
             }
-            if (component3.mg_Particle)
+            if (objectID.mg_Particle)
             {
-                component3.mg_Particle.SetActive(true);
+                objectID.mg_Particle.SetActive(true);
             }
             // Wooden boxes get no impulse from this handler. Their pieces move only through the
             // physics contact with the car.
-            if (!component3.mb_ISCollided)
+            if (!objectID.mb_ISCollided)
             {
-                component3.mb_ISCollided = true;
-                GameplayManager.Instance.onObjectCollided(component3.mObjectType, _col.gameObject.transform.position);
+                objectID.mb_ISCollided = true;
+                GameplayManager.Instance.onObjectCollided(objectID.mObjectType, _col.gameObject.transform.position);
             }
         }
         else if (_col.gameObject.tag == "Cart" || _col.gameObject.tag == "Wheel" || _col.gameObject.tag == "FruitShop")
         {
             ObjectsHandler.Instance.OnDestroyObject(_col.transform.parent.gameObject);
-            ObjectID component4 = _col.transform.parent.gameObject.GetComponent<ObjectID>();
+            ObjectID objectID = _col.transform.parent.gameObject.GetComponent<ObjectID>();
             if (!_col.gameObject.GetComponent<Rigidbody>())
             {
-                GameObject[] objChildren4 = component4.objChildren;
-                float massBasedOnObjectType4 = component4.getMassBasedOnObjectType();
-                GameObject[] array4 = objChildren4;
-                foreach (GameObject gameObject4 in array4)
+                float massBasedOnObjectType = objectID.getMassBasedOnObjectType();
+                foreach (GameObject piece in objectID.objChildren)
                 {
-                    if (!gameObject4.GetComponent<Rigidbody>())
+                    if (!piece.GetComponent<Rigidbody>())
                     {
-                        gameObject4.AddComponent<Rigidbody>();
+                        piece.AddComponent<Rigidbody>();
                     }
-                    this.setMassAndAddColliderForObject(gameObject4, massBasedOnObjectType4);
+                    setMassAndAddColliderForObject(piece, massBasedOnObjectType);
                 }
             }
-            if (component4.mg_Particle)
+            if (objectID.mg_Particle)
             {
-                component4.mg_Particle.SetActive(true);
+                objectID.mg_Particle.SetActive(true);
             }
             // Impulse of 2 against the car's travel direction, much lighter than the 5 used for
             // trees, fences and pumpkins.
-            this.ApplyForceForColliderObj(2f, _col.gameObject);
-            if (!component4.mb_ISCollided)
+            ApplyForceForColliderObj(2f, _col.gameObject);
+            if (!objectID.mb_ISCollided)
             {
-                component4.mb_ISCollided = true;
-                GameplayManager.Instance.onObjectCollided(component4.mObjectType, _col.gameObject.transform.position);
+                objectID.mb_ISCollided = true;
+                GameplayManager.Instance.onObjectCollided(objectID.mObjectType, _col.gameObject.transform.position);
             }
         }
         else if (_col.gameObject.tag == "BananaTree")
         {
             ObjectsHandler.Instance.OnDestroyObject(_col.transform.parent.gameObject);
-            ObjectID component5 = _col.transform.parent.gameObject.GetComponent<ObjectID>();
+            ObjectID objectID = _col.transform.parent.gameObject.GetComponent<ObjectID>();
             if (!_col.gameObject.GetComponent<Rigidbody>())
             {
-                GameObject[] objChildren5 = component5.objChildren;
-                float massBasedOnObjectType5 = component5.getMassBasedOnObjectType();
-                GameObject[] array5 = objChildren5;
-                foreach (GameObject gameObject5 in array5)
+                float massBasedOnObjectType = objectID.getMassBasedOnObjectType();
+                foreach (GameObject piece in objectID.objChildren)
                 {
-                    if (!gameObject5.GetComponent<Rigidbody>())
+                    if (!piece.GetComponent<Rigidbody>())
                     {
-                        gameObject5.AddComponent<Rigidbody>();
+                        piece.AddComponent<Rigidbody>();
                     }
-                    this.setMassAndAddColliderForObject(gameObject5, massBasedOnObjectType5);
+                    setMassAndAddColliderForObject(piece, massBasedOnObjectType);
                 }
             }
-            if (component5.mg_Particle)
+            if (objectID.mg_Particle)
             {
-                component5.mg_Particle.SetActive(true);
+                objectID.mg_Particle.SetActive(true);
             }
-            this.ApplyForceForColliderObj(5f, _col.gameObject);
-            if (!component5.mb_ISCollided)
+            ApplyForceForColliderObj(5f, _col.gameObject);
+            if (!objectID.mb_ISCollided)
             {
-                component5.mb_ISCollided = true;
-                GameplayManager.Instance.onObjectCollided(component5.mObjectType, _col.gameObject.transform.position);
+                objectID.mb_ISCollided = true;
+                GameplayManager.Instance.onObjectCollided(objectID.mObjectType, _col.gameObject.transform.position);
             }
         }
         else if (_col.gameObject.tag == "Fence")
         {
             ObjectsHandler.Instance.OnDestroyObject(_col.transform.parent.gameObject);
-            ObjectID component6 = _col.transform.parent.gameObject.GetComponent<ObjectID>();
+            ObjectID objectID = _col.transform.parent.gameObject.GetComponent<ObjectID>();
             if (!_col.gameObject.GetComponent<Rigidbody>())
             {
-                GameObject[] objChildren6 = component6.objChildren;
-                float massBasedOnObjectType6 = component6.getMassBasedOnObjectType();
-                GameObject[] array6 = objChildren6;
-                foreach (GameObject gameObject6 in array6)
+                float massBasedOnObjectType = objectID.getMassBasedOnObjectType();
+                foreach (GameObject piece in objectID.objChildren)
                 {
-                    if (!gameObject6.GetComponent<Rigidbody>())
+                    if (!piece.GetComponent<Rigidbody>())
                     {
-                        gameObject6.AddComponent<Rigidbody>();
+                        piece.AddComponent<Rigidbody>();
                     }
-                    this.setMassAndAddColliderForObject(gameObject6, massBasedOnObjectType6);
+                    setMassAndAddColliderForObject(piece, massBasedOnObjectType);
                 }
             }
-            if (component6.mg_Particle)
+            if (objectID.mg_Particle)
             {
-                component6.mg_Particle.SetActive(true);
+                objectID.mg_Particle.SetActive(true);
             }
-            this.ApplyForceForColliderObj(5f, _col.gameObject);
-            if (!component6.mb_ISCollided)
+            ApplyForceForColliderObj(5f, _col.gameObject);
+            if (!objectID.mb_ISCollided)
             {
-                component6.mb_ISCollided = true;
-                GameplayManager.Instance.onObjectCollided(component6.mObjectType, _col.gameObject.transform.position);
+                objectID.mb_ISCollided = true;
+                GameplayManager.Instance.onObjectCollided(objectID.mObjectType, _col.gameObject.transform.position);
             }
         }
         else if (_col.gameObject.tag == "Pumpkin")
         {
             ObjectsHandler.Instance.OnDestroyObject(_col.transform.parent.gameObject);
-            ObjectID component7 = _col.transform.parent.gameObject.GetComponent<ObjectID>();
+            ObjectID objectID = _col.transform.parent.gameObject.GetComponent<ObjectID>();
             if (!_col.gameObject.GetComponent<Rigidbody>())
             {
-                GameObject[] objChildren7 = component7.objChildren;
-                float massBasedOnObjectType7 = component7.getMassBasedOnObjectType();
-                GameObject[] array7 = objChildren7;
-                foreach (GameObject gameObject7 in array7)
+                float massBasedOnObjectType = objectID.getMassBasedOnObjectType();
+                foreach (GameObject piece in objectID.objChildren)
                 {
-                    if (!gameObject7.GetComponent<Rigidbody>())
+                    if (!piece.GetComponent<Rigidbody>())
                     {
-                        gameObject7.AddComponent<Rigidbody>();
+                        piece.AddComponent<Rigidbody>();
                     }
-                    gameObject7.GetComponent<Rigidbody>().drag = 0.5f;
-                    this.setMassAndAddColliderForObject(gameObject7, massBasedOnObjectType7);
+                    piece.GetComponent<Rigidbody>().drag = 0.5f;
+                    setMassAndAddColliderForObject(piece, massBasedOnObjectType);
                     // Instance IDs identify the struck piece inside the child list so that it
                     // alone can be made heavier.
-                    if (gameObject7.GetInstanceID() == _col.gameObject.GetInstanceID())
+                    if (piece.GetInstanceID() == _col.gameObject.GetInstanceID())
                     {
                         // The struck piece becomes ten times the type mass, e.g. 2 → 20. The same
                         // impulse of 5 then moves it a tenth as much as a light piece would.
-                        gameObject7.GetComponent<Rigidbody>().mass = massBasedOnObjectType7 * 10f;
+                        piece.GetComponent<Rigidbody>().mass = massBasedOnObjectType * 10f;
                     }
                 }
             }
-            if (component7.mg_Particle)
+            if (objectID.mg_Particle)
             {
-                component7.mg_Particle.SetActive(true);
+                objectID.mg_Particle.SetActive(true);
             }
-            this.ApplyForceForColliderObj(5f, _col.gameObject);
-            if (!component7.mb_ISCollided)
+            ApplyForceForColliderObj(5f, _col.gameObject);
+            if (!objectID.mb_ISCollided)
             {
-                component7.mb_ISCollided = true;
-                GameplayManager.Instance.onObjectCollided(component7.mObjectType, _col.gameObject.transform.position);
+                objectID.mb_ISCollided = true;
+                GameplayManager.Instance.onObjectCollided(objectID.mObjectType, _col.gameObject.transform.position);
             }
         }
         else if (_col.gameObject.tag == "Cabbage" || _col.gameObject.tag == "RedFlower")
         {
             ObjectsHandler.Instance.OnDestroyObject(_col.transform.parent.gameObject);
-            ObjectID component8 = _col.transform.parent.gameObject.GetComponent<ObjectID>();
+            ObjectID objectID = _col.transform.parent.gameObject.GetComponent<ObjectID>();
             if (!_col.gameObject.GetComponent<Rigidbody>())
             {
-                GameObject[] objChildren8 = component8.objChildren;
-                float massBasedOnObjectType8 = component8.getMassBasedOnObjectType();
-                GameObject[] array8 = objChildren8;
-                foreach (GameObject gameObject8 in array8)
+                float massBasedOnObjectType = objectID.getMassBasedOnObjectType();
+                foreach (GameObject piece in objectID.objChildren)
                 {
-                    if (!gameObject8.GetComponent<Rigidbody>())
+                    if (!piece.GetComponent<Rigidbody>())
                     {
-                        gameObject8.AddComponent<Rigidbody>();
+                        piece.AddComponent<Rigidbody>();
                     }
-                    gameObject8.GetComponent<Rigidbody>().drag = 0.5f;
-                    this.setMassAndAddColliderForObject(gameObject8, massBasedOnObjectType8);
+                    piece.GetComponent<Rigidbody>().drag = 0.5f;
+                    setMassAndAddColliderForObject(piece, massBasedOnObjectType);
                 }
             }
-            if (component8.mg_Particle)
+            if (objectID.mg_Particle)
             {
-                component8.mg_Particle.SetActive(true);
+                objectID.mg_Particle.SetActive(true);
             }
             // Cabbage, red flower and sunflower share a straight-up impulse of 2.5. Grapes use a
             // weaker 1.5.
-            Vector3 up2 = Vector3.up;
-            _col.gameObject.GetComponent<Rigidbody>().AddForce(up2 * 2.5f, ForceMode.Impulse);
-            if (!component8.mb_ISCollided)
+            _col.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.up * 2.5f, ForceMode.Impulse);
+            if (!objectID.mb_ISCollided)
             {
-                component8.mb_ISCollided = true;
-                GameplayManager.Instance.onObjectCollided(component8.mObjectType, _col.gameObject.transform.position);
+                objectID.mb_ISCollided = true;
+                GameplayManager.Instance.onObjectCollided(objectID.mObjectType, _col.gameObject.transform.position);
             }
         }
         else if (_col.gameObject.tag == "Grapes")
         {
             ObjectsHandler.Instance.OnDestroyObject(_col.transform.parent.gameObject);
-            ObjectID component9 = _col.transform.parent.gameObject.GetComponent<ObjectID>();
+            ObjectID objectID = _col.transform.parent.gameObject.GetComponent<ObjectID>();
             if (!_col.gameObject.GetComponent<Rigidbody>())
             {
-                GameObject[] objChildren9 = component9.objChildren;
-                float massBasedOnObjectType9 = component9.getMassBasedOnObjectType();
-                GameObject[] array9 = objChildren9;
-                foreach (GameObject gameObject9 in array9)
+                float massBasedOnObjectType = objectID.getMassBasedOnObjectType();
+                foreach (GameObject piece in objectID.objChildren)
                 {
-                    if (!gameObject9.GetComponent<Rigidbody>())
+                    if (!piece.GetComponent<Rigidbody>())
                     {
-                        gameObject9.AddComponent<Rigidbody>();
+                        piece.AddComponent<Rigidbody>();
                     }
-                    gameObject9.GetComponent<Rigidbody>().drag = 0.5f;
-                    this.setMassAndAddColliderForObject(gameObject9, massBasedOnObjectType9);
+                    piece.GetComponent<Rigidbody>().drag = 0.5f;
+                    setMassAndAddColliderForObject(piece, massBasedOnObjectType);
                 }
             }
-            if (component9.mg_Particle)
+            if (objectID.mg_Particle)
             {
-                component9.mg_Particle.SetActive(true);
+                objectID.mg_Particle.SetActive(true);
             }
-            Vector3 up3 = Vector3.up;
             // Needs the struck grape piece to have a Rigidbody at this point, either from an
             // earlier hit or from being listed in objChildren.
-            _col.gameObject.GetComponent<Rigidbody>().AddForce(up3 * 1.5f, ForceMode.Impulse);
-            if (!component9.mb_ISCollided)
+            _col.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.up * 1.5f, ForceMode.Impulse);
+            if (!objectID.mb_ISCollided)
             {
-                component9.mb_ISCollided = true;
-                GameplayManager.Instance.onObjectCollided(component9.mObjectType, _col.gameObject.transform.position);
+                objectID.mb_ISCollided = true;
+                GameplayManager.Instance.onObjectCollided(objectID.mObjectType, _col.gameObject.transform.position);
             }
         }
         else if (_col.gameObject.tag == "Sunflower")
         {
             ObjectsHandler.Instance.OnDestroyObject(_col.transform.parent.gameObject);
-            ObjectID component10 = _col.transform.parent.gameObject.GetComponent<ObjectID>();
+            ObjectID objectID = _col.transform.parent.gameObject.GetComponent<ObjectID>();
             if (!_col.gameObject.GetComponent<Rigidbody>())
             {
-                GameObject[] objChildren10 = component10.objChildren;
-                float massBasedOnObjectType10 = component10.getMassBasedOnObjectType();
-                GameObject[] array10 = objChildren10;
-                foreach (GameObject gameObject10 in array10)
+                float massBasedOnObjectType = objectID.getMassBasedOnObjectType();
+                foreach (GameObject piece in objectID.objChildren)
                 {
-                    if (!gameObject10.GetComponent<Rigidbody>())
+                    if (!piece.GetComponent<Rigidbody>())
                     {
-                        gameObject10.AddComponent<Rigidbody>();
+                        piece.AddComponent<Rigidbody>();
                     }
-                    gameObject10.GetComponent<Rigidbody>().drag = 0.5f;
-                    this.setMassAndAddColliderForObject(gameObject10, massBasedOnObjectType10);
+                    piece.GetComponent<Rigidbody>().drag = 0.5f;
+                    setMassAndAddColliderForObject(piece, massBasedOnObjectType);
                 }
             }
-            if (component10.mg_Particle)
+            if (objectID.mg_Particle)
             {
-                component10.mg_Particle.SetActive(true);
+                objectID.mg_Particle.SetActive(true);
             }
-            Vector3 up4 = Vector3.up;
-            _col.gameObject.GetComponent<Rigidbody>().AddForce(up4 * 2.5f, ForceMode.Impulse);
-            if (!component10.mb_ISCollided)
+            _col.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.up * 2.5f, ForceMode.Impulse);
+            if (!objectID.mb_ISCollided)
             {
-                component10.mb_ISCollided = true;
-                GameplayManager.Instance.onObjectCollided(component10.mObjectType, _col.gameObject.transform.position);
+                objectID.mb_ISCollided = true;
+                GameplayManager.Instance.onObjectCollided(objectID.mObjectType, _col.gameObject.transform.position);
             }
         }
         else if (_col.gameObject.tag == "Wood")
         {
             ObjectsHandler.Instance.OnDestroyObject(_col.transform.parent.gameObject);
-            ObjectID component11 = _col.transform.parent.gameObject.GetComponent<ObjectID>();
+            ObjectID objectID = _col.transform.parent.gameObject.GetComponent<ObjectID>();
             if (!_col.gameObject.GetComponent<Rigidbody>())
             {
-                GameObject[] objChildren11 = component11.objChildren;
-                float massBasedOnObjectType11 = component11.getMassBasedOnObjectType();
-                GameObject[] array11 = objChildren11;
-                foreach (GameObject gameObject11 in array11)
+                float massBasedOnObjectType = objectID.getMassBasedOnObjectType();
+                foreach (GameObject piece in objectID.objChildren)
                 {
-                    if (!gameObject11.GetComponent<Rigidbody>())
+                    if (!piece.GetComponent<Rigidbody>())
                     {
-                        gameObject11.AddComponent<Rigidbody>();
+                        piece.AddComponent<Rigidbody>();
                     }
                     // Drag of 0.2 lets wood pieces travel further than the 0.5 used for plants and
                     // coin boxes.
-                    gameObject11.GetComponent<Rigidbody>().drag = 0.2f;
-                    this.setMassAndAddColliderForObject(gameObject11, massBasedOnObjectType11);
+                    piece.GetComponent<Rigidbody>().drag = 0.2f;
+                    setMassAndAddColliderForObject(piece, massBasedOnObjectType);
                 }
             }
-            if (component11.mg_Particle)
+            if (objectID.mg_Particle)
             {
-                component11.mg_Particle.SetActive(true);
+                objectID.mg_Particle.SetActive(true);
             }
             // World up plus world forward, not relative to the car. Its length is about 1.414, so
             // the impulse is about 1.414 × 2.5 ≈ 3.54, angled 45° upward along world Z.
-            Vector3 up5 = Vector3.up + Vector3.forward;
-            _col.gameObject.GetComponent<Rigidbody>().AddForce(up5 * 2.5f, ForceMode.Impulse);
-            if (!component11.mb_ISCollided)
+            Vector3 upAndForward = Vector3.up + Vector3.forward;
+            _col.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.up * 2.5f, ForceMode.Impulse);
+            if (!objectID.mb_ISCollided)
             {
-                component11.mb_ISCollided = true;
-                GameplayManager.Instance.onObjectCollided(component11.mObjectType, _col.gameObject.transform.position);
+                objectID.mb_ISCollided = true;
+                GameplayManager.Instance.onObjectCollided(objectID.mObjectType, _col.gameObject.transform.position);
             }
         }
         else if (_col.gameObject.tag == "Barrel" || _col.gameObject.tag == "Pot" || _col.gameObject.tag == "WoodenBucket")
         {
             ObjectsHandler.Instance.OnDestroyObject(_col.transform.parent.gameObject);
-            ObjectID component12 = _col.transform.parent.gameObject.GetComponent<ObjectID>();
+            ObjectID objectID = _col.transform.parent.gameObject.GetComponent<ObjectID>();
             if (!_col.gameObject.GetComponent<Rigidbody>())
             {
-                GameObject[] objChildren12 = component12.objChildren;
-                float massBasedOnObjectType12 = component12.getMassBasedOnObjectType();
-                GameObject[] array12 = objChildren12;
-                foreach (GameObject gameObject12 in array12)
+                float massBasedOnObjectType = objectID.getMassBasedOnObjectType();
+                foreach (GameObject piece in objectID.objChildren)
                 {
-                    if (!gameObject12.GetComponent<Rigidbody>())
+                    if (!piece.GetComponent<Rigidbody>())
                     {
-                        gameObject12.AddComponent<Rigidbody>();
+                        piece.AddComponent<Rigidbody>();
                     }
-                    gameObject12.GetComponent<Rigidbody>().drag = 0.2f;
-                    this.setMassAndAddColliderForObject(gameObject12, massBasedOnObjectType12);
+                    piece.GetComponent<Rigidbody>().drag = 0.2f;
+                    setMassAndAddColliderForObject(piece, massBasedOnObjectType);
                 }
             }
-            if (component12.mg_Particle)
+            if (objectID.mg_Particle)
             {
-                component12.mg_Particle.SetActive(true);
+                objectID.mg_Particle.SetActive(true);
             }
-            Vector3 up6 = Vector3.up;
             // Barrel, pot and bucket get a straight-up impulse of 1.5, with no push away from the
             // car.
-            _col.gameObject.GetComponent<Rigidbody>().AddForce(up6 * 1.5f, ForceMode.Impulse);
-            if (!component12.mb_ISCollided)
+            _col.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.up * 1.5f, ForceMode.Impulse);
+            if (!objectID.mb_ISCollided)
             {
-                component12.mb_ISCollided = true;
-                GameplayManager.Instance.onObjectCollided(component12.mObjectType, _col.gameObject.transform.position);
+                objectID.mb_ISCollided = true;
+                GameplayManager.Instance.onObjectCollided(objectID.mObjectType, _col.gameObject.transform.position);
             }
         }
     }
@@ -451,8 +421,7 @@ public class CarCollisionHandler : MonoBehaviour
     /// </summary>
     private void setMassAndAddColliderForObject(GameObject _obj, float mass)
     {
-        Rigidbody component = _obj.GetComponent<Rigidbody>();
-        component.mass = mass;
+        _obj.GetComponent<Rigidbody>().mass = mass;
         _obj.GetComponent<Collider>().enabled = true;
     }
 
@@ -471,8 +440,8 @@ public class CarCollisionHandler : MonoBehaviour
         _colObj.GetComponent<Rigidbody>().drag = 0.2f;
         // Pushes opposite to the car's velocity. This assumes the car's velocity points roughly at
         // the struck piece, for example when it pushes back against the car.
-        Vector3 d = -base.gameObject.GetComponent<Rigidbody>().velocity.normalized;
-        _colObj.GetComponent<Rigidbody>().AddForce(d * forceSpeed, ForceMode.Impulse);
+        Vector3 pushDirection = -gameObject.GetComponent<Rigidbody>().velocity.normalized;
+        _colObj.GetComponent<Rigidbody>().AddForce(pushDirection * forceSpeed, ForceMode.Impulse);
     }
 
     private void OnTriggerEnter(Collider _col)
@@ -484,7 +453,7 @@ public class CarCollisionHandler : MonoBehaviour
             // Game over is set before the controller is disabled, so the car stops taking input on
             // the same frame the state changes.
             GameplayManager.Instance.mGameState = eGAME_STATE.GameOverState;
-            base.GetComponent<CarController>().enabled = false;
+            GetComponent<CarController>().enabled = false;
         }
     }
 
@@ -494,7 +463,7 @@ public class CarCollisionHandler : MonoBehaviour
         {
             // Both the parent and its ObjectID are checked, because objects without a parent, such
             // as ground or static scenery, can also be in contact.
-            if ((bool)_col.transform.parent && (bool)_col.transform.parent.gameObject.GetComponent<ObjectID>())
+            if (_col.transform.parent && _col.transform.parent.gameObject.GetComponent<ObjectID>())
             {
                 // Called every physics step while the car stays in contact, not once per hit.
                 _col.transform.parent.gameObject.GetComponent<ObjectID>().CustomUpdateUpdate();
@@ -532,35 +501,33 @@ public class CarCollisionHandler : MonoBehaviour
             // on its parent, and each such tag is logged.
             Debug.Log(_col.gameObject.tag);
             ObjectsHandler.Instance.OnDestroyObject(_col.transform.parent.gameObject);
-            ObjectID component = _col.transform.parent.gameObject.GetComponent<ObjectID>();
+            ObjectID objectID = _col.transform.parent.gameObject.GetComponent<ObjectID>();
             if (!_col.gameObject.GetComponent<Rigidbody>())
             {
-                GameObject[] objChildren = component.objChildren;
                 // The city branch uses a fixed mass of 1 for all pieces instead of the type-based
                 // mass used in OnCollisionEnter.
                 float mass = 1f;
-                GameObject[] array = objChildren;
-                foreach (GameObject gameObject in array)
+                foreach (GameObject piece in objectID.objChildren)
                 {
-                    if (!gameObject.GetComponent<Rigidbody>())
+                    if (!piece.GetComponent<Rigidbody>())
                     {
-                        gameObject.AddComponent<Rigidbody>();
+                        piece.AddComponent<Rigidbody>();
                     }
-                    gameObject.GetComponent<Rigidbody>().drag = 0.1f;
-                    this.setMassAndAddColliderForObject(gameObject, mass);
+                    piece.GetComponent<Rigidbody>().drag = 0.1f;
+                    setMassAndAddColliderForObject(piece, mass);
                 }
             }
-            if (component.mg_Particle)
+            if (objectID.mg_Particle)
             {
-                component.mg_Particle.SetActive(true);
+                objectID.mg_Particle.SetActive(true);
             }
             // Impulse of 7, the strongest fixed value in this class, paired with the lowest drag
             // of 0.1. The helper then resets the struck piece's drag to 0.2.
             ApplyForceForColliderObj(7f, _col.gameObject);
-            if (!component.mb_ISCollided)
+            if (!objectID.mb_ISCollided)
             {
-                component.mb_ISCollided = true;
-                GameplayManager.Instance.onObjectCollided(component.mObjectType, _col.gameObject.transform.position);
+                objectID.mb_ISCollided = true;
+                GameplayManager.Instance.onObjectCollided(objectID.mObjectType, _col.gameObject.transform.position);
             }
         }
     }
