@@ -67,18 +67,18 @@ public class CameraHandler : MonoBehaviour {
         isSideView = !GlobalVariables.g_bIsMoveBack;
         if (!isSideView)
         {
-            // Anchors apply only while the state value is 0; factor 5*dt closes about 8% of the
+            // Anchors apply only while the goat itself is steered; factor 5*dt closes about 8% of the
             // gap per frame at 60 fps.
-            if((int)GameplayManager.Instance.mGameContoller == 0)
+            if(GameplayManager.Instance.mGameContoller == eGAME_CONTROLLER.Character)
              transform.position = Vector3.Lerp (transform.position, MoveForwardPos.position, 5 * Time.deltaTime);
         }
         else
         {
-            if((int)GameplayManager.Instance.mGameContoller == 0)
+            if(GameplayManager.Instance.mGameContoller == eGAME_CONTROLLER.Character)
             transform.position = Vector3.Lerp (transform.position, MoveBackPos.position, 5 * Time.deltaTime);
         }
-        // Any other state drifts toward carAngle at about 1.7% of the gap per frame at 60 fps.
-        if((int)GameplayManager.Instance.mGameContoller != 0)
+        // Any other controller drifts toward carAngle at about 1.7% of the gap per frame at 60 fps.
+        if(GameplayManager.Instance.mGameContoller != eGAME_CONTROLLER.Character)
         {
            transform.position = Vector3.Lerp (transform.position, CarAngle.position, Time.deltaTime);
         }

@@ -64,18 +64,18 @@ public class CarAIMovementController : MonoBehaviour
     
     public void EnableMovement()
     {
-        // The bool cast uses Unity's existence check, so missing components are skipped.
-        if( ( bool) GetComponent<hoMove>() )
+        // A missing component tests false, so it is skipped.
+        if( GetComponent<hoMove>() )
             GetComponent<hoMove>().StartMove();
-        if( ( bool) GetComponent<iTween>() )
+        if( GetComponent<iTween>() )
             GetComponent<iTween>().enabled = true;
     }
     
 	public void DisableMovement()
 	{
-		if( ( bool) GetComponent<hoMove>() )
+		if( GetComponent<hoMove>() )
 			GetComponent<hoMove>().Stop();
-        if( ( bool) GetComponent<iTween>() )
+        if( GetComponent<iTween>() )
         {
             GetComponent<iTween>().enabled = false;
           // Destroying the tween ends it, so EnableMovement has nothing left to re-enable.
@@ -86,9 +86,9 @@ public class CarAIMovementController : MonoBehaviour
 	
 	public void PauseMovement()
 	{
-        if( ( bool) GetComponent<hoMove>() )
+        if( GetComponent<hoMove>() )
             GetComponent<hoMove>().Pause();
-        if( ( bool) GetComponent<iTween>() )
+        if( GetComponent<iTween>() )
             GetComponent<iTween>().enabled = false;
 
 	}
@@ -98,9 +98,9 @@ public class CarAIMovementController : MonoBehaviour
 	/// </summary>
 	public void resumeMovement()
 	{
-         if( ( bool) GetComponent<hoMove>() )
+         if( GetComponent<hoMove>() )
 		    GetComponent<hoMove>().Resume();
-        if( ( bool) GetComponent<iTween>() )
+        if( GetComponent<iTween>() )
             GetComponent<iTween>().enabled = true;
   
 	}

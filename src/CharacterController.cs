@@ -126,7 +126,7 @@ public class CharacterController : MonoBehaviour {
 	}
 
 	void characterMovementControl () {
-		// When not in play state, on foot and not on the Mobile controller, clear the movement
+		// When not in play state, on foot and not on the Character controller, clear the movement
 		// flags once and fall back to idle. The mb_Idle check keeps this from running again every
 		// frame.
 		if (GameplayManager.Instance.mGameState != eGAME_STATE.PlayState && !mb_CarDriving && GameplayManager.Instance.mGameContoller != eGAME_CONTROLLER.Character) {
@@ -141,7 +141,7 @@ public class CharacterController : MonoBehaviour {
 			return;
 		}
 		
-		// With any controller other than Mobile the goat takes no input; only the run particles
+		// With any controller other than Character the goat takes no input; only the run particles
 		// are switched off.
 		if (GameplayManager.Instance.mGameContoller != eGAME_CONTROLLER.Character) {
 			if(Particle1.activeInHierarchy)

@@ -11,7 +11,6 @@ public class ClickEventHandler : MonoBehaviour {
 	}
 	public void clickEventForButtons(string ButtonString)
 	{
-		string buttonName = string.Empty; 
 		// Only logs; unknown names are ignored.
 		switch(ButtonString)
 		{

@@ -43,7 +43,7 @@ public class GameplayManager : MonoBehaviour {
 	void Awake()
 	{
 		// Keeps the device screen awake for the whole session.
-		Screen.sleepTimeout = ( int )SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		if( LoadingPage.Instance ){
 			LoadingPage.Instance.DisableDirectionLight();
 		}
@@ -230,7 +230,7 @@ public class GameplayManager : MonoBehaviour {
 		if(!_3DScoringText){
 			return;
 		}
-		GameObject scoringText = Instantiate(_3DScoringText) as GameObject;
+		GameObject scoringText = Instantiate(_3DScoringText);
 		scoringText.name = "Score";
 		scoringText.transform.position = pos;
 		scoringText.transform.LookAt(Camera.main.transform);

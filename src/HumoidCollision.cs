@@ -19,7 +19,7 @@ public class HumoidCollision : MonoBehaviour {
 		{
 			GetComponent<RagdollController>().EnableRagdoll();
 		}
-		_bloodParticle			=	Instantiate(BloodParticle) as GameObject;
+		_bloodParticle			=	Instantiate(BloodParticle);
 		_bloodParticle.transform.position	=	new Vector3(transform.position.x,1.6f,transform.position.z);
 		GameplayManager.Instance.ScoringForCarAndHumanHit(false);
 		Invoke("deleteHumoid",5.0f);

@@ -37,17 +37,17 @@ public class RagdollController : MonoBehaviour {
     void disableMovement()
     {
         GetComponent<Animator>().enabled = false;
-         if((bool)GetComponent<iMove>())
+         if(GetComponent<iMove>())
             GetComponent<iMove>().enabled = false;
-        if((bool)GetComponent<iTween>())
+        if(GetComponent<iTween>())
            GetComponent<iTween>().enabled = false;
     }
     void enableMovement()
     {
         GetComponent<Animator>().enabled = true;
-        if((bool)GetComponent<iMove>())
+        if(GetComponent<iMove>())
            GetComponent<iMove>().enabled = true;
-        if((bool)GetComponent<iTween>())
+        if(GetComponent<iTween>())
            GetComponent<iTween>().enabled = true;
 
     }

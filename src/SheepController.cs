@@ -29,8 +29,6 @@ public class SheepController : MonoBehaviour
     {
 
 
-        AnimationClip newClip = _walk;
-
         Sheep_Animtion.CrossFade(_walk.name, 0.25f);
         Sheep_Animtion[_walk.name].speed = 0.8f;
         // All child rigidbodies start kinematic so the animation, not physics, drives the bones
@@ -80,10 +78,9 @@ public class SheepController : MonoBehaviour
 
         mb_IsCollided = true;
         enableRagDoll(force);
-        AnimationClip newClip = _death;
 
-        Sheep_Animtion.CrossFade(newClip.name, 0.25f);
-        Sheep_Animtion[newClip.name].speed = 1f;
+        Sheep_Animtion.CrossFade(_death.name, 0.25f);
+        Sheep_Animtion[_death.name].speed = 1f;
         this.GetComponent<AnimalBackAndForthMovement>().enabled = false;
         // The body is removed 10 seconds after the hit, whether or not it has come to rest.
         Destroy(gameObject, 10f);

@@ -48,7 +48,7 @@ namespace UnityEngine
 	}
 
 	public enum KeyCode { None, Escape, UpArrow, DownArrow, LeftArrow, RightArrow, Space, Return, W, A, S, D }
-	public enum SleepTimeout { NeverSleep = -1, SystemSetting = -2 }
+	public static class SleepTimeout { public const int NeverSleep = -1; }
 
 	public static class Screen
 	{
