@@ -15,7 +15,7 @@ public class AllBtnActions : MonoBehaviour {
 
 	public void Play()
 	{
-		GameConfigs.mee.ShowAd ();
+		GameConfigs.Instance.ShowAd ();
 		Loading.levelName = "BullSelection";
 		Application.LoadLevel("Loading");
 	}
@@ -23,7 +23,7 @@ public class AllBtnActions : MonoBehaviour {
 	public void Level1()
 	{
 
-		GameConfigs.mee.ShowAd ();
+		GameConfigs.Instance.ShowAd ();
 		PlayerPrefs.SetInt ("CurrentLevel" , 1);
 		Loading.levelName = "MainLevel";
 		Application.LoadLevel("Loading");
@@ -33,7 +33,7 @@ public class AllBtnActions : MonoBehaviour {
 		
 		if (PlayerPrefs.GetInt ("TotalLevelsUnlocked") >= 2) {
 
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			PlayerPrefs.SetInt ("CurrentLevel", 2);
 			Loading.levelName = "MainLevel";
 			Application.LoadLevel ("Loading");
@@ -43,7 +43,7 @@ public class AllBtnActions : MonoBehaviour {
 	{
 		
 		if (PlayerPrefs.GetInt ("TotalLevelsUnlocked") >= 3) {
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			PlayerPrefs.SetInt ("CurrentLevel", 3);
 			Loading.levelName = "MainLevel";
 			Application.LoadLevel ("Loading");
@@ -53,7 +53,7 @@ public class AllBtnActions : MonoBehaviour {
 	{
 		
 		if (PlayerPrefs.GetInt ("TotalLevelsUnlocked") >= 4) {
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			PlayerPrefs.SetInt ("CurrentLevel", 4);
 			Loading.levelName = "MainLevel";
 			Application.LoadLevel ("Loading");
@@ -63,7 +63,7 @@ public class AllBtnActions : MonoBehaviour {
 	{
 		
 		if (PlayerPrefs.GetInt ("TotalLevelsUnlocked") >= 5) {
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			PlayerPrefs.SetInt ("CurrentLevel", 5);
 			Loading.levelName = "MainLevel";
 			Application.LoadLevel ("Loading");
@@ -73,7 +73,7 @@ public class AllBtnActions : MonoBehaviour {
 	{
 		
 		if (PlayerPrefs.GetInt ("TotalLevelsUnlocked") >= 6) {
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			PlayerPrefs.SetInt ("CurrentLevel", 6);
 			Loading.levelName = "MainLevel";
 			Application.LoadLevel ("Loading");
@@ -83,7 +83,7 @@ public class AllBtnActions : MonoBehaviour {
 	{
 		
 		if (PlayerPrefs.GetInt ("TotalLevelsUnlocked") >= 7) {
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			PlayerPrefs.SetInt ("CurrentLevel", 7);
 			Loading.levelName = "MainLevel";
 			Application.LoadLevel ("Loading");
@@ -93,7 +93,7 @@ public class AllBtnActions : MonoBehaviour {
 	{
 		
 		if (PlayerPrefs.GetInt ("TotalLevelsUnlocked") >= 8) {
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			PlayerPrefs.SetInt ("CurrentLevel", 8);
 			Loading.levelName = "MainLevel";
 			Application.LoadLevel ("Loading");
@@ -103,7 +103,7 @@ public class AllBtnActions : MonoBehaviour {
 	{
 		
 		if (PlayerPrefs.GetInt ("TotalLevelsUnlocked") >= 9) {
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			PlayerPrefs.SetInt ("CurrentLevel", 9);
 			Loading.levelName = "MainLevel";
 			Application.LoadLevel ("Loading");
@@ -113,7 +113,7 @@ public class AllBtnActions : MonoBehaviour {
 	{
 		
 		if (PlayerPrefs.GetInt ("TotalLevelsUnlocked") >= 10) {
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			PlayerPrefs.SetInt ("CurrentLevel", 10);
 			Loading.levelName = "MainLevel";
 			Application.LoadLevel ("Loading");
@@ -123,7 +123,7 @@ public class AllBtnActions : MonoBehaviour {
 	{
 		
 		if (PlayerPrefs.GetInt ("TotalLevelsUnlocked") >= 11) {
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			PlayerPrefs.SetInt ("CurrentLevel", 11);
 			Loading.levelName = "MainLevel";
 			Application.LoadLevel ("Loading");
@@ -133,7 +133,7 @@ public class AllBtnActions : MonoBehaviour {
 	{
 		
 		if (PlayerPrefs.GetInt ("TotalLevelsUnlocked") >= 12) {
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			PlayerPrefs.SetInt ("CurrentLevel", 12);
 			Loading.levelName = "MainLevel";
 			Application.LoadLevel ("Loading");
@@ -143,7 +143,7 @@ public class AllBtnActions : MonoBehaviour {
 	{
 		
 		if (PlayerPrefs.GetInt ("TotalLevelsUnlocked") >= 13) {
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			PlayerPrefs.SetInt ("CurrentLevel", 13);
 			Loading.levelName = "MainLevel";
 			Application.LoadLevel ("Loading");
@@ -153,7 +153,7 @@ public class AllBtnActions : MonoBehaviour {
 	{
 		
 		if (PlayerPrefs.GetInt ("TotalLevelsUnlocked") >= 14) {
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			PlayerPrefs.SetInt ("CurrentLevel", 14);
 			Loading.levelName = "MainLevel";
 			Application.LoadLevel ("Loading");
@@ -163,7 +163,7 @@ public class AllBtnActions : MonoBehaviour {
 	{
 		
 		if (PlayerPrefs.GetInt ("TotalLevelsUnlocked") >= 15) {
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			PlayerPrefs.SetInt ("CurrentLevel", 15);
 			Loading.levelName = "MainLevel";
 			Application.LoadLevel ("Loading");
@@ -172,33 +172,32 @@ public class AllBtnActions : MonoBehaviour {
 
 	public void Store()
 	{
-		GameConfigs.mee.ShowAd ();
+		GameConfigs.Instance.ShowAd ();
 		Loading.levelName = "Store";
 		Application.LoadLevel("Loading");
 	}
 
 	public void Next()
 	{
-		GameConfigs.mee.ShowAd ();
+		GameConfigs.Instance.ShowAd ();
 		Application.LoadLevel("LevelSelection");
 	}
 
 	public void Retry()
 	{
-		GameConfigs.mee.ShowAd ();
-		int lvl= PlayerPrefs.GetInt ("CurrentLevel");
+		GameConfigs.Instance.ShowAd ();
 		Loading.levelName = "MainLevel";
 		Application.LoadLevel("Loading");
 	}
 	public void More()
 	{
-		GameConfigs.mee.ShowMoreGames ();
+		GameConfigs.Instance.ShowMoreGames ();
 		Debug.Log ("More...");
 	}
 
 	public void Home()
 	{
-		GameConfigs.mee.ShowUnityAd ();
+		GameConfigs.Instance.ShowUnityAd ();
 		Application.LoadLevel ("Menu");
 	}
 	public void AllLevels()

@@ -11,24 +11,24 @@ public class CheckHorseLocks : MonoBehaviour {
 			PlayerPrefs.SetInt("UnlockedHorses" , 1);
 		}
 		
-		int lock1 = PlayerPrefs.GetInt ("UnlockedHorses");
-		if (lock1 >= 2  ) {
+		int unlockedHorses = PlayerPrefs.GetInt ("UnlockedHorses");
+		if (unlockedHorses >= 2  ) {
 
 				Lock2.SetActive (false);
 				}
 
-		if (lock1 >= 3  ) {
+		if (unlockedHorses >= 3  ) {
 			Lock2.SetActive (false);
 			Lock3.SetActive (false);
 		}
 
-		if (lock1 >= 4) {
+		if (unlockedHorses >= 4) {
 			Lock2.SetActive (false);
 			Lock3.SetActive (false);
 			Lock4.SetActive (false);
 		}
 
-		if (lock1 >= 5) {
+		if (unlockedHorses >= 5) {
 			Lock2.SetActive (false);
 			Lock3.SetActive (false);
 			Lock4.SetActive (false);

@@ -11,8 +11,8 @@ public class CheckLockTheme : MonoBehaviour {
 			PlayerPrefs.SetInt("UnlockedThemes" , 1);
 		}
 		
-		int lock1 = PlayerPrefs.GetInt ("UnlockedThemes");
-		if (lock1 == 3   ) {
+		int unlockedThemes = PlayerPrefs.GetInt ("UnlockedThemes");
+		if (unlockedThemes == 3   ) {
 			
 			LockForest.SetActive (false);
 			LockCity.SetActive (false);

@@ -4,10 +4,10 @@ using UnityEngine.SceneManagement;
 
 public class GameConfigs : MonoBehaviour {
 
-	public static GameConfigs mee;
+	public static GameConfigs Instance;
 
 	void Awake () {
-		mee = this;
+		Instance = this;
 		DontDestroyOnLoad(this.gameObject);
 	}
 

@@ -211,8 +211,7 @@ public class LevelTargetmanager : MonoBehaviour {
 	
 	void OnGUI(){
 		// Shows progress as finished over target, for example "1/2".
-		string _s = TargetsFinished.ToString()+"/"+LevelTarget.ToString();
-		CounterText.text = _s.ToString();
+		CounterText.text = TargetsFinished.ToString()+"/"+LevelTarget.ToString();
 
 		
 	}

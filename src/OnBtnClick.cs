@@ -24,7 +24,7 @@ public class OnBtnClick : MonoBehaviour {
 		if (gameObject.name == "Bull1") {
 
 
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			BullSelection.CurrentCharecterSelected=1;
 			Loading.levelName = "LevelSelection";
 			Application.LoadLevel("Loading");
@@ -36,7 +36,7 @@ public class OnBtnClick : MonoBehaviour {
 			// bull N needs at least N unlocked.
 			if(PlayerPrefs.GetInt("TotalCharectersUnlocked")>=2)
 			{
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			BullSelection.CurrentCharecterSelected=2;
 			Loading.levelName = "LevelSelection";
 			Application.LoadLevel("Loading");
@@ -50,7 +50,7 @@ public class OnBtnClick : MonoBehaviour {
 			Debug.Log ("charecter3");
 			if(PlayerPrefs.GetInt("TotalCharectersUnlocked")>=3)
 			{
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			BullSelection.CurrentCharecterSelected=3;
 			Loading.levelName = "LevelSelection";
 			Application.LoadLevel("Loading");
@@ -63,7 +63,7 @@ public class OnBtnClick : MonoBehaviour {
 			Debug.Log ("charecter4");
 			if(PlayerPrefs.GetInt("TotalCharectersUnlocked")>=4)
 			{
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			BullSelection.CurrentCharecterSelected=4;
 			Loading.levelName = "LevelSelection";
 			Application.LoadLevel("Loading");
@@ -76,7 +76,7 @@ public class OnBtnClick : MonoBehaviour {
 			Debug.Log ("charecter5");
 			if(PlayerPrefs.GetInt("TotalCharectersUnlocked")>=5)
 			{
-			GameConfigs.mee.ShowAd ();
+			GameConfigs.Instance.ShowAd ();
 			BullSelection.CurrentCharecterSelected=5;
 			Loading.levelName = "LevelSelection";
 			Application.LoadLevel("Loading");

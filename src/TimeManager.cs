@@ -204,7 +204,7 @@ public class TimeManager : MonoBehaviour {
 
 				GUI.skin.label.fontSize = 18;
 
-				TimerText.text = text.ToString();
+				TimerText.text = text;
 
 				if(guiTime<=0f){
 

@@ -9,15 +9,11 @@ public class UnityAdsExample : MonoBehaviour
 	// Initialize the Ads listeners and service:
 	void Start()
 	{
-		string _gameId=null;
-		
-		_gameId = androidGameId;
-		
 		// Initialize runs once: it is skipped if the platform lacks ad support or the SDK is
 		// already initialized.
 		if (Advertisement.isSupported && !Advertisement.isInitialized)
 		{
-			Advertisement.Initialize (_gameId, testMode);
+			Advertisement.Initialize (androidGameId, testMode);
 		}
 	}
 }
